@@ -1083,7 +1083,7 @@ namespace GardaVio
         /// </summary>
         private void tmShowSubtitle_Tick(object sender, EventArgs e)
         {
-            if (CurrShowSub == SubOnMovie.English)
+            if (CurrShowSub == SubOnMovie.ShowEnglish)
             {
                 // If English Sub Isnt Loaded
                 if (CurrentEnglish == null)

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Microsoft.DirectX;
 using Microsoft.DirectX.AudioVideoPlayback;
 
 namespace GardaVio

@@ -1876,7 +1876,8 @@ namespace GardaVio
 			// 
 			// imageList1
 			// 
-			this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+			this.imageList1.Images.Add((System.Drawing.Image)(resources.GetObject("imageList1.Play.Image")));
+			this.imageList1.Images.Add((System.Drawing.Image)(resources.GetObject("imageList1.Pause.Image")));
 			this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageList1.Images.SetKeyName(0, "Play.ico");
 			this.imageList1.Images.SetKeyName(1, "Pause.ico");

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace GardaVio
+{
+    public class frmStart : Form
+    {
+
+        public frmStart()
+        {
+        }
+    }
+}
