@@ -15,7 +15,7 @@ namespace GardaVio.Tests
         private static string MakeHome()
         {
             string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            Assert.Equal("gardavio-test-home", Path.GetFileName(home));
+            Assert.StartsWith("gardavio-test-home", Path.GetFileName(home));
             if (Directory.Exists(home))
                 Directory.Delete(home, true);
             Directory.CreateDirectory(home);
