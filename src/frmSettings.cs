@@ -67,9 +67,9 @@ namespace GardaVio
             this.frmMainRef.txtSubtitle.Font = this.EngFont;
             this.frmMainRef.txtText.Font = this.PerFont;
             this.SaveSiteTransTitles();
-            // Disposing closes the dialog. It runs only after the fonts and texts above are
+            // Closing ends the dialog. It runs only after the fonts and texts above are
             // written back to the main form.
-            base.Dispose();
+            base.Close();
         }
 
         private void cmdSelEnglishFont_Click(object sender, EventArgs e)
@@ -117,7 +117,7 @@ namespace GardaVio
                 // keeps its previous fonts, titles, names and options. KeyPreview is set in
                 // InitializeComponent so this handler sees the key even when a child control has
                 // focus.
-                base.Dispose();
+                base.Close();
             }
         }
 
