@@ -1,5 +1,8 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 
 
@@ -10,6 +13,37 @@ partial class clsDictionary
 		private string[] englishs;
 		private string[] persians;
 		private int[] enindex;
+
+		/// <summary>
+		/// Loads Dictionary.txt beside GardaVio.exe: one "english<TAB>persian" pair a line.
+		/// </summary>
+		public clsDictionary()
+		{
+			List<string[]> pairs = new List<string[]>();
+			foreach (string line in File.ReadAllLines(Application.StartupPath + "\\Dictionary.txt", Encoding.UTF8))
+			{
+				string[] pair = line.Split('\t');
+				if (pair.Length == 2 && pair[0].Trim().Length > 0)
+					pairs.Add(new string[] { pair[0].Trim().ToLower(), pair[1].Trim() });
+			}
+			// Ordinal order keeps each first letter's words together, as SearchEnglishWord expects.
+			pairs.Sort((a, b) => string.CompareOrdinal(a[0], b[0]));
+			this.englishs = new string[pairs.Count];
+			this.persians = new string[pairs.Count];
+			for (int i = 0; i < pairs.Count; i++)
+			{
+				this.englishs[i] = pairs[i][0];
+				this.persians[i] = pairs[i][1];
+			}
+			// enindex[c] is the first word whose first letter is not before 'a'+c.
+			this.enindex = new int[26];
+			for (int c = 0, ai = 0; c < 26; c++)
+			{
+				while (ai < this.englishs.Length && this.englishs[ai][0] < 'a' + c)
+					ai++;
+				this.enindex[c] = ai;
+			}
+		}
 
 		public string SearchPersianWord(int index)
 		{

@@ -22,10 +22,29 @@ namespace GardaVio
 
         private void cmbWord_KeyUp(object sender, KeyEventArgs e)
         {
+            // The words starting with the typed text are offered in the box, the typed text is
+            // kept, and the first word's meaning is shown. Up and Down only move in the offered
+            // words (SelectedIndexChanged shows the meaning).
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
+                return;
+            string typed = cmbWord.Text;
+            System.Collections.ArrayList found = MyDict.SearchEnglishWord(typed);
+            cmbWord.Items.Clear();
+            lblTranslate.Text = "";
+            if (found != null && found.Count > 0)
+            {
+                cmbWord.Items.AddRange(found.ToArray());
+                lblTranslate.Text = MyDict.SearchPersianWord(((clsDictionary.clsWord)found[0]).index);
+            }
+            cmbWord.Text = typed;
+            cmbWord.SelectionStart = typed.Length;
         }
 
         private void cmbWord_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cmbWord.SelectedItem == null)
+                return;
+            lblTranslate.Text = MyDict.SearchPersianWord(((clsDictionary.clsWord)cmbWord.SelectedItem).index);
         }
 
         private void cmdSubNewLineEnd_Click(object sender, EventArgs e)
@@ -38,10 +57,12 @@ namespace GardaVio
 
         private void frmMain_Paint(object sender, PaintEventArgs e)
         {
+            ShowLanguage();
         }
 
         private void frmMain_Shown(object sender, EventArgs e)
         {
+            ArrangeControls();
         }
 
         private void gridProject_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
@@ -108,8 +129,44 @@ namespace GardaVio
         {
         }
 
+        /// <summary>
+        /// The English box is read-only: Ctrl+M opens its context menu, Ctrl+C copies and looks the
+        /// word up, Escape goes back to the grid.
+        /// </summary>
         private void txtSubtitle_KeyDown(object sender, KeyEventArgs e)
         {
+            if (this.CurrentProject == null)
+                return;
+            if (e.Control)
+            {
+                if (e.KeyCode == Keys.M)
+                {
+                    e.Handled = true;
+                    this.txtSubtitle.ContextMenuStrip.Show(this.gPlayer.Left + this.txtSubtitle.Left, this.gPlayer.Top + this.txtSubtitle.Top);
+                }
+                else if (e.KeyCode == Keys.C)
+                {
+                    e.Handled = true;
+                    try
+                    {
+                        Clipboard.SetText(this.txtSubtitle.SelectedText);
+                        string str = this.FixWordForTranslate(this.txtSubtitle.SelectedText);
+                        if (str.Length > 0)
+                        {
+                            this.cmbWord.Text = str;
+                            this.cmbWord_KeyUp(this, new KeyEventArgs(Keys.A));
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            }
+            else if (e.KeyCode == Keys.Escape)
+            {
+                e.Handled = true;
+                this.gridTexts.Focus();
+            }
         }
 	}
 	#endregion

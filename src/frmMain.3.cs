@@ -409,8 +409,8 @@ namespace GardaVio
             gridTexts.Height = gGrid.Height - 13;
 
             // The label grows by the toolbar's spare width, so the toolbar items fill the strip.
-            // The value accumulates across resizes.
-            lblTranslate.Width += toolMain.Width - toolMain.PreferredSize.Width;
+            // It grows from its laid-out width, so repeated resizes do not push it off the strip.
+            lblTranslate.Width = lblTranslate.Bounds.Width + toolMain.Width - toolMain.PreferredSize.Width;
         }
 
         private void StartPlayVideo()
