@@ -20,7 +20,7 @@ partial class clsDictionary
 		public clsDictionary()
 		{
 			List<string[]> pairs = new List<string[]>();
-			foreach (string line in File.ReadAllLines(Application.StartupPath + "\\Dictionary.txt", Encoding.UTF8))
+			foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dictionary.txt"), Encoding.UTF8))
 			{
 				string[] pair = line.Split('\t');
 				if (pair.Length == 2 && pair[0].Trim().Length > 0)
