@@ -138,7 +138,7 @@ namespace GardaVio
         /// Returns true at the first match. Empty text gives false. Arabic letter forms such as 'ي'
         /// and 'ة' also count.
         /// </summary>
-        private static bool IsPersianCharExist(string text)
+        public static bool IsPersianCharExist(string text)
         {
             string PersianChar = "پچجحخهعغفقثصضگکمنتالبیسشوئدذرزطظءأإؤژيةآۀ";
             for (int j = 0; j < text.Length; j++)

@@ -58,8 +58,8 @@ namespace GardaVio
         private void frmBookmark_Resize(object sender, System.EventArgs e)
         {
             // The text column takes the width left after the number column and a fixed 45-pixel
-            // allowance.
-            this.gridBookmarks.Columns[1].Width = this.gridBookmarks.Width - this.gridBookmarks.Columns[0].Width - 45;
+            // allowance, never less than its minimum (Mono scales the form before the grid follows).
+            this.gridBookmarks.Columns[1].Width = System.Math.Max(this.TText.MinimumWidth, this.gridBookmarks.Width - this.gridBookmarks.Columns[0].Width - 45);
         }
 
         private void gridBookmarks_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -76,17 +76,18 @@ namespace GardaVio
             e.Handled = true;
             this.Hide();
             this.frmMainRef.SelectRowOfGridText(System.Int32.Parse(this.gridBookmarks[0, this.gridBookmarks.SelectedRows[0].Index].Value.ToString()) - 1);
-            this.Dispose();
+            this.Close();
         }
 
         private void gridBookmarks_RowEnter(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0)
+            if (e.RowIndex < 0 || this.gridBookmarks[0, e.RowIndex].Value == null)
             {
                 return;
             }
             // Entering a row already moves the main grid, so arrowing through the list previews
-            // each line. A RowIndex below 0 is skipped.
+            // each line. A RowIndex below 0 is skipped, and so is a row still being added (Mono
+            // enters it before its cells get their values).
             this.frmMainRef.SelectRowOfGridText(System.Int32.Parse(this.gridBookmarks[0, e.RowIndex].Value.ToString()) - 1);
         }
 
@@ -97,7 +98,7 @@ namespace GardaVio
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Escape)
             {
-                this.Dispose();
+                this.Close();
             }
         }
 

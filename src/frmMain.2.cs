@@ -54,18 +54,37 @@ namespace GardaVio
 
         private void itmCheckLongLines_Click(object sender, EventArgs e)
         {
+            if (this.CurrentSubtitle == null)
+                return;
+            new frmCheckSubLines(this, frmCheckSubLines.eCheckType.LONGLINE).Show(this);
         }
 
         private void itmCheckTimeRanges_Click(object sender, EventArgs e)
         {
+            if (this.CurrentSubtitle == null)
+                return;
+            new frmCheckSubLines(this, frmCheckSubLines.eCheckType.TIMERANGE).Show(this);
         }
 
         private void itmCheckedAllPersianLines_Click(object sender, EventArgs e)
         {
+            if (this.CurrentSubtitle == null)
+                return;
+            for (int i = 0; i < this.CurrentPersian.Lines.Count; i++)
+            {
+                if (SubtitleFile.IsPersianCharExist(this.CurrentPersian.Lines[i].Text))
+                {
+                    this.CurrentSubtitle.Lines[i].Translate = true;
+                    this.SetColorOfRow(i);
+                }
+            }
+            this.CurrentProject.SaveProject();
+            this.ShowSubtitlesStatus(false);
         }
 
         private void itmCheckedPersianLines_Click(object sender, EventArgs e)
         {
+            this.itmCheckedAllPersianLines_Click(sender, e);
         }
 
         private void itmConvertSubtitleToBitmap_Click(object sender, EventArgs e)
@@ -78,6 +97,9 @@ namespace GardaVio
 
         private void itmFindaFreeRange_Click(object sender, EventArgs e)
         {
+            if (this.CurrentPersian == null)
+                return;
+            new frmFindEmptyRange(this).Show(this);
         }
 
         private void itmFixSubtitle_Click(object sender, EventArgs e)
@@ -102,6 +124,7 @@ namespace GardaVio
 
         private void tlbCheckLongLines_Click(object sender, EventArgs e)
         {
+            this.itmCheckLongLines_Click(sender, e);
         }
 
         private void tmLineisTooLong_Tick(object sender, EventArgs e)

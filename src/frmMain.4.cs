@@ -1181,9 +1181,9 @@ namespace GardaVio
             if (CurrentEnglish == null || CurrentEnglish.Lines.Count < 1)
                 return;
 
-            if (line < 1)
-                line = 1;
-            // line is used as the list index directly, not line - 1 as in JumpToEngSubtitleLine.
+            if (line < 0)
+                line = 0;
+            // line is the 0-based list index, used directly, not line - 1 as in JumpToEngSubtitleLine.
             double MPos = CurrentEnglish.Lines[line].StartMS / 1000.0 + float.Parse(lblDelay.Text);
             if (MPos < 0)
                 MPos = 0;
