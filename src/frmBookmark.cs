@@ -76,6 +76,7 @@ namespace GardaVio
             e.Handled = true;
             this.Hide();
             this.frmMainRef.SelectRowOfGridText(System.Int32.Parse(this.gridBookmarks[0, this.gridBookmarks.SelectedRows[0].Index].Value.ToString()) - 1);
+            // Closed, not disposed: Mono keeps the owner disabled after a Dispose inside ShowDialog.
             this.Close();
         }
 
