@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.Windows.Forms;
+using System.IO;
+using System.Text;
 using Microsoft.DirectX.AudioVideoPlayback;
 using System.Media;
 using Microsoft.Win32;
@@ -50,6 +54,11 @@ namespace GardaVio
 
         private void itmChangeTiming_Click(object sender, EventArgs e)
         {
+            if (CurrentPersian == null)
+                return;
+            CurrentProject.SaveProject();
+            CurrentProject.SavePersianSubtitle(CurrentSubtitle.Name, CurrentPersian);
+            new frmTiming(this).ShowDialog(this);
         }
 
         private void itmCheckLongLines_Click(object sender, EventArgs e)
@@ -70,6 +79,186 @@ namespace GardaVio
 
         private void itmConvertSubtitleToBitmap_Click(object sender, EventArgs e)
         {
+            if (CurrentPersian == null)
+                return;
+            SaveFileDialog sfD = new SaveFileDialog();
+            sfD.Title = "مسیر موردنظر را برای ذخیره زیرنویس تصویری (Sub/Idx) انتخاب کنید";
+            sfD.Filter = "(VobSub Files)|*.idx";
+            sfD.FileName = CurrentSubtitle.Name;
+            sfD.AddExtension = true;
+            if (sfD.ShowDialog() == DialogResult.OK)
+            {
+                WriteSubIdx(sfD.FileName, CurrentPersian);
+                MessageBox.Show("زیرنویس با موفقیت به قالب Sub/Idx تبدیل شد");
+            }
+        }
+
+        /// <summary>
+        /// Writes sf as a VobSub pair: idxPath and the .sub beside it. Each line, its tags removed,
+        /// is drawn right-to-left at the bottom of a 720x576 frame, coded as a DVD subpicture and
+        /// put in program-stream packs that carry its start time as PTS. The .idx holds the frame
+        /// size, the palette and one "timestamp: HH:MM:SS:mmm, filepos: hex" line a subtitle.
+        /// </summary>
+        private void WriteSubIdx(string idxPath, SubtitleFile sf)
+        {
+            FileStream sub = new FileStream(Path.ChangeExtension(idxPath, ".sub"), FileMode.Create);
+            StreamWriter idx = new StreamWriter(File.Open(idxPath, FileMode.Create), Encoding.ASCII);
+            idx.WriteLine("# VobSub index file, v7 (do not modify this line!)");
+            idx.WriteLine("size: 720x576");
+            // Colour 0 is the see-through background, 1 the text and 2 its outline.
+            idx.WriteLine("palette: 000000, ffffff, 000000, 000000, 000000, 000000, 000000, 000000, 000000, 000000, 000000, 000000, 000000, 000000, 000000, 000000");
+            idx.WriteLine("id: fa, index: 0");
+            Font font = new Font("Tahoma", 28F, FontStyle.Bold, GraphicsUnit.Pixel);
+            for (int i = 0; i < sf.Lines.Count; i++)
+            {
+                int start = StaticTools.ConvertStr2MS(sf.Lines[i].StartTime);
+                int end = StaticTools.ConvertStr2MS(sf.Lines[i].EndTime);
+                idx.WriteLine("timestamp: " + StaticTools.ConvertMS2Str(start).Replace(',', ':') + ", filepos: " + sub.Position.ToString("x9"));
+                Bitmap bmp = DrawSubIdxLine(StaticTools.ConvertRNTON(StaticTools.RemoveTagsFromString(sf.Lines[i].Text)), font);
+                WriteSubIdxPacks(sub, MakeSubPicture(bmp, end - start), (long)start * 90);
+                bmp.Dispose();
+            }
+            font.Dispose();
+            idx.Close();
+            sub.Close();
+        }
+
+        /// <summary>
+        /// Draws text right-to-left and centred, white with a 2-pixel black outline on a see-through
+        /// bitmap just big enough for it, one bit a pixel so each pixel is wholly one colour.
+        /// </summary>
+        private Bitmap DrawSubIdxLine(string text, Font font)
+        {
+            StringFormat format = new StringFormat(StringFormatFlags.DirectionRightToLeft);
+            format.Alignment = StringAlignment.Center;
+            Bitmap bmp = new Bitmap(1, 1);
+            Graphics g = Graphics.FromImage(bmp);
+            SizeF size = g.MeasureString(text, font, 700, format);
+            g.Dispose();
+            bmp.Dispose();
+            bmp = new Bitmap(Math.Min((int)Math.Ceiling(size.Width) + 4, 720), Math.Min((int)Math.Ceiling(size.Height) + 4, 576), PixelFormat.Format32bppArgb);
+            g = Graphics.FromImage(bmp);
+            g.Clear(Color.Transparent);
+            g.TextRenderingHint = TextRenderingHint.SingleBitPerPixelGridFit;
+            for (int dx = -2; dx <= 2; dx++)
+                for (int dy = -2; dy <= 2; dy++)
+                    g.DrawString(text, font, Brushes.Black, new RectangleF(2 + dx, 2 + dy, bmp.Width - 4, bmp.Height - 4), format);
+            g.DrawString(text, font, Brushes.White, new RectangleF(2, 2, bmp.Width - 4, bmp.Height - 4), format);
+            g.Dispose();
+            format.Dispose();
+            return bmp;
+        }
+
+        /// <summary>
+        /// Codes a bitmap as a DVD subpicture: a 4-byte header (its size, the offset of the control
+        /// sequences), the even lines then the odd lines in 2-bit run-length codes of 4 to 16 bits
+        /// (each line ends on a byte), and two display control sequences: show at once with the
+        /// colours, contrast, area and line offsets; hide after duration ms (in 1024/90000 s steps).
+        /// The picture sits centred, 24 pixels above the frame's bottom.
+        /// </summary>
+        private byte[] MakeSubPicture(Bitmap bmp, int duration)
+        {
+            int w = bmp.Width, h = bmp.Height;
+            BitmapData bd = bmp.LockBits(new Rectangle(0, 0, w, h), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            int[] argb = new int[w * h];
+            System.Runtime.InteropServices.Marshal.Copy(bd.Scan0, argb, 0, w * h);
+            bmp.UnlockBits(bd);
+
+            List<byte> data = new List<byte>(new byte[4]);
+            int top = data.Count, bottom = 0;
+            for (int field = 0; field < 2; field++)
+            {
+                if (field == 1)
+                    bottom = data.Count;
+                for (int y = field; y < h; y += 2)
+                {
+                    List<int> nibbles = new List<int>();
+                    for (int x = 0; x < w; )
+                    {
+                        int c = SubIdxColour(argb[y * w + x]);
+                        int len = 1;
+                        while (x + len < w && len < 255 && SubIdxColour(argb[y * w + x + len]) == c)
+                            len++;
+                        int code = (len << 2) | c;
+                        for (int k = (len < 4 ? 0 : len < 16 ? 1 : len < 64 ? 2 : 3); k >= 0; k--)
+                            nibbles.Add((code >> (4 * k)) & 0xF);
+                        x += len;
+                    }
+                    if (nibbles.Count % 2 == 1)
+                        nibbles.Add(0);
+                    for (int k = 0; k < nibbles.Count; k += 2)
+                        data.Add((byte)((nibbles[k] << 4) | nibbles[k + 1]));
+                }
+            }
+
+            int x1 = (720 - w) / 2, x2 = x1 + w - 1;
+            int y1 = Math.Max(0, 576 - 24 - h), y2 = y1 + h - 1;
+            int ctrl = data.Count, stop = ctrl + 24;
+            int delay = Math.Max(0, duration) * 90 / 1024;
+            data.AddRange(new byte[] {
+                0, 0, (byte)(stop >> 8), (byte)stop,
+                0x01,
+                0x03, 0x32, 0x10,
+                0x04, 0xFF, 0xF0,
+                0x05, (byte)(x1 >> 4), (byte)((x1 << 4) | (x2 >> 8)), (byte)x2, (byte)(y1 >> 4), (byte)((y1 << 4) | (y2 >> 8)), (byte)y2,
+                0x06, (byte)(top >> 8), (byte)top, (byte)(bottom >> 8), (byte)bottom,
+                0xFF,
+                (byte)(delay >> 8), (byte)delay, (byte)(stop >> 8), (byte)stop,
+                0x02,
+                0xFF });
+            data[0] = (byte)(data.Count >> 8);
+            data[1] = (byte)data.Count;
+            data[2] = (byte)(ctrl >> 8);
+            data[3] = (byte)ctrl;
+            return data.ToArray();
+        }
+
+        /// <summary>
+        /// 0 for a see-through pixel, 1 for a light (text) one and 2 for a dark (outline) one.
+        /// </summary>
+        private int SubIdxColour(int argb)
+        {
+            if (((argb >> 24) & 0xFF) < 128)
+                return 0;
+            return (((argb >> 8) & 0xFF) >= 128 ? 1 : 2);
+        }
+
+        /// <summary>
+        /// Puts a subpicture in 2048-byte MPEG-2 program-stream packs: a pack header (its SCR is the
+        /// PTS), then a private stream 1 packet of substream 0x20, the first with the PTS (90 kHz).
+        /// The room left in the last pack is filled with stuffing bytes (under 6) or a padding packet.
+        /// </summary>
+        private void WriteSubIdxPacks(Stream sub, byte[] spu, long pts)
+        {
+            for (int pos = 0; pos < spu.Length; )
+            {
+                int ptsLen = (pos == 0 ? 5 : 0);
+                int len = Math.Min(spu.Length - pos, 2024 - ptsLen);
+                int free = 2024 - ptsLen - len;
+                int stuffing = (free < 6 ? free : 0);
+                int pesLen = 3 + ptsLen + stuffing + 1 + len;
+                List<byte> pack = new List<byte>(2048);
+                pack.AddRange(new byte[] { 0, 0, 1, 0xBA,
+                    (byte)(0x44 | ((pts >> 27) & 0x38) | ((pts >> 28) & 0x03)), (byte)(pts >> 20),
+                    (byte)(((pts >> 12) & 0xF8) | 0x04 | ((pts >> 13) & 0x03)), (byte)(pts >> 5),
+                    (byte)(((pts << 3) & 0xF8) | 0x04), 0x01, 0x01, 0x89, 0xC3, 0xF8 });
+                pack.AddRange(new byte[] { 0, 0, 1, 0xBD, (byte)(pesLen >> 8), (byte)pesLen, 0x81, (byte)(pos == 0 ? 0x80 : 0x00), (byte)(ptsLen + stuffing) });
+                if (pos == 0)
+                    pack.AddRange(new byte[] { (byte)(0x21 | ((pts >> 29) & 0x0E)), (byte)(pts >> 22), (byte)((pts >> 14) | 1), (byte)(pts >> 7), (byte)((pts << 1) | 1) });
+                for (int k = 0; k < stuffing; k++)
+                    pack.Add(0xFF);
+                pack.Add(0x20);
+                for (int k = 0; k < len; k++)
+                    pack.Add(spu[pos + k]);
+                if (free >= 6)
+                {
+                    pack.AddRange(new byte[] { 0, 0, 1, 0xBE, (byte)((free - 6) >> 8), (byte)(free - 6) });
+                    while (pack.Count < 2048)
+                        pack.Add(0xFF);
+                }
+                sub.Write(pack.ToArray(), 0, 2048);
+                pos += len;
+            }
         }
 
         private void itmEditSubtitleSavedWords_Click(object sender, EventArgs e)
@@ -82,14 +271,56 @@ namespace GardaVio
 
         private void itmFixSubtitle_Click(object sender, EventArgs e)
         {
+            OpenFileDialog ofD = new OpenFileDialog();
+            ofD.Title = "زیرنویس موردنظر را برای رفع خطا و شماره گذاری مجدد انتخاب کنید";
+            ofD.Filter = "(SubRip Files)|*.srt";
+            if (ofD.ShowDialog() != DialogResult.OK)
+                return;
+            SaveFileDialog sfD = new SaveFileDialog();
+            sfD.Title = "مسیر موردنظر را برای ذخیره زیرنویس اصلاح شده انتخاب کنید";
+            sfD.Filter = "(SubRip Files)|*.srt";
+            sfD.FileName = "Fixed_" + Path.GetFileName(ofD.FileName);
+            if (sfD.ShowDialog() == DialogResult.OK && FixSubtitle(ofD.FileName, sfD.FileName))
+                MessageBox.Show("زیرنویس با موفقیت اصلاح و شماره گذاری شد");
+        }
+
+        /// <summary>
+        /// Reads the SRT at path in its own encoding (its byte order mark, else code page 1256) and
+        /// writes it to newPath in that encoding, renumbered from 1. False when it can't be read.
+        /// </summary>
+        private bool FixSubtitle(string path, string newPath)
+        {
+            StreamReader sr = new StreamReader(path, StaticTools.GetEncoding(ENCOD.Arabic), true);
+            sr.Peek();
+            Encoding enc = sr.CurrentEncoding;
+            sr.Close();
+            if (!StaticTools.CheckSubtitleValidated(path, enc))
+                return false;
+            SubtitleFile sf = new Subtitle().ReadSubtitle(path, enc, true);
+            if (sf == null)
+                return false;
+            sf.SaveAs(newPath, enc, SubFormat.SRT, false);
+            return true;
         }
 
         private void itmSyncSubs_Click(object sender, EventArgs e)
         {
+            // frmSyncSubs reads both subtitles in its constructor.
+            if (CurrentPersian == null || CurrentEnglish == null)
+                return;
+            CurrentProject.SaveProject();
+            CurrentProject.SavePersianSubtitle(CurrentSubtitle.Name, CurrentPersian);
+            new frmSyncSubs(this).ShowDialog(this);
         }
 
         private void itmTransferSubtitle_Click(object sender, EventArgs e)
         {
+            // frmTransferSub reads both subtitles in its constructor.
+            if (CurrentPersian == null || CurrentEnglish == null)
+                return;
+            CurrentProject.SaveProject();
+            CurrentProject.SavePersianSubtitle(CurrentSubtitle.Name, CurrentPersian);
+            new frmTransferSub(this).ShowDialog(this);
         }
 
         private void itmTransportSubtitleSavedWords_Click(object sender, EventArgs e)

@@ -58,8 +58,9 @@ namespace GardaVio
             gActiveLine.Left = gActiveSub.Left;
             gActiveLine.Top = gActiveSub.Top + gActiveSub.Height + 1;
 
-            gridPersian.Columns[3].Width = gridPersian.Width - (gridPersian.Columns[2].Width + gridPersian.Columns[1].Width + gridPersian.Columns[0].Width + 60);
-            gridEnglish.Columns[3].Width = gridEnglish.Width - (gridEnglish.Columns[2].Width + gridEnglish.Columns[1].Width + gridEnglish.Columns[0].Width + 60);
+            // A window too narrow for the text column keeps it at its minimum width.
+            gridPersian.Columns[3].Width = Math.Max(gridPersian.Columns[3].MinimumWidth, gridPersian.Width - (gridPersian.Columns[2].Width + gridPersian.Columns[1].Width + gridPersian.Columns[0].Width + 60));
+            gridEnglish.Columns[3].Width = Math.Max(gridEnglish.Columns[3].MinimumWidth, gridEnglish.Width - (gridEnglish.Columns[2].Width + gridEnglish.Columns[1].Width + gridEnglish.Columns[0].Width + 60));
         }
 
         private void frmSyncSubs_Load(object sender, EventArgs e)
@@ -404,7 +405,7 @@ namespace GardaVio
             s.LastNum = 0;
             s.LineCount = PersianSub.Lines.Count;
             s.MoviePath = frmMainRef.CurrentSubtitle.MoviePath;
-            s.SavedWord = frmMainRef.CurrentSubtitle.SavedWord;
+            s.SavedWord = frmMainRef.CurrentSubtitle.SavedWord.ConvertAll(w => new Subtitle.clsSavedWord(w.count, w.word));
 
             frmMainRef.CurrentProject.AddNewSubtitle(s);
             frmMainRef.LoadCurrentSubtitle();

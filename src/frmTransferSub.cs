@@ -109,7 +109,8 @@ namespace GardaVio
             }
 
 
-            // This runs from the constructor, so the checkbox still holds its initial state here.
+            // This runs from the constructor, so the checkbox still holds its initial state here
+            // (ticked); TransferSub drops the Check flags when the user has unticked it.
             TOC = new TranslateOrCheck[PersianSub.Lines.Count];
             if (chkTransferCheckedList.Checked)
             {
@@ -168,7 +169,7 @@ namespace GardaVio
 
             Subtitle sb = this.TransferSub(EnglishSub, destEnglish, PersianSub, out RetPersian);
             if (chkTransferSavedWord.Checked)
-                sb.SavedWord = frmMainRef.CurrentSubtitle.SavedWord;
+                sb.SavedWord = frmMainRef.CurrentSubtitle.SavedWord.ConvertAll(w => new Subtitle.clsSavedWord(w.count, w.word));
 
             sb.Name = this.txtNewSubName.Text;
             sb.Encod = frmMainRef.CurrentSubtitle.Encod;
@@ -189,10 +190,9 @@ namespace GardaVio
             sb.LastNum = 0;
             sb.LineCount = RetPersian.Lines.Count;
             sb.MoviePath = frmMainRef.CurrentSubtitle.MoviePath;
-            // The carried-over flags replace the new subtitle's list only when that option is
-            // ticked.
-            if (chkTransferCheckedList.Checked)
-                sb.Lines = NewTOC;
+            // The carried-over flags replace the new subtitle's list; without the check list
+            // they carry the Translate flags alone.
+            sb.Lines = NewTOC;
 
             frmMainRef.CurrentProject.AddNewSubtitle(sb);
             frmMainRef.LoadCurrentSubtitle();
@@ -208,7 +208,6 @@ namespace GardaVio
                 sfD.AddExtension = true;
                 if (sfD.ShowDialog() == DialogResult.OK)
                 {
-                    sfD.FileName += ".txt";
                     StreamWriter SW = new StreamWriter(sfD.FileName);
                     for (int i = 0; i < ReportDetails.Count; i++)
                     {
@@ -478,8 +477,8 @@ namespace GardaVio
 
 
             // Same spreading as above in reverse: Persian words are spread over the English
-            // pieces, with the extra word on the first piece. For example, 5 words over 2 pieces
-            // gives 3 and 2.
+            // pieces, the first pieces taking one more each while words are left over. For
+            // example, 5 words over 2 pieces gives 3 and 2, and 8 words over 3 gives 3, 3 and 2.
             int Times2 = 0;
             int CurrentCount2 = 0;
             if (PLine.SepType == SeperateType.DOT)
@@ -503,12 +502,12 @@ namespace GardaVio
                     PLine.EnglishLine.Add(TmpDot[i]);
                     PLine.PersianEqual.Add("");
 
-                    for (int j = Cnt2; j < Cnt2 + Times2 + (i == 0 && IsNeed4MorePush2 ? 1 : 0) && j < PersianTmpLine2.Count; j++)
+                    for (int j = Cnt2; j < Cnt2 + Times2 + (IsNeed4MorePush2 && i < PersianTmpLine2.Count % CurrentCount2 ? 1 : 0) && j < PersianTmpLine2.Count; j++)
                     {
                         PLine.PersianEqual[i] += PersianTmpLine2[j] + " ";
                     }
                     PLine.PersianEqual[i] = PLine.PersianEqual[i].Trim();
-                    Cnt2 += (Times2 + (i == 0 && IsNeed4MorePush2 ? 1 : 0));
+                    Cnt2 += (Times2 + (IsNeed4MorePush2 && i < PersianTmpLine2.Count % CurrentCount2 ? 1 : 0));
                 }
             }
             else
@@ -518,12 +517,12 @@ namespace GardaVio
                     PLine.EnglishLine.Add(TmpLine[i]);
                     PLine.PersianEqual.Add("");
 
-                    for (int j = Cnt2; j < Cnt2 + Times2 + (i == 0 && IsNeed4MorePush2 ? 1 : 0) && j < PersianTmpLine2.Count; j++)
+                    for (int j = Cnt2; j < Cnt2 + Times2 + (IsNeed4MorePush2 && i < PersianTmpLine2.Count % CurrentCount2 ? 1 : 0) && j < PersianTmpLine2.Count; j++)
                     {
                         PLine.PersianEqual[i] += PersianTmpLine2[j] + " ";
                     }
                     PLine.PersianEqual[i] = PLine.PersianEqual[i].Trim();
-                    Cnt2 += (Times2 + (i == 0 && IsNeed4MorePush2 ? 1 : 0));
+                    Cnt2 += (Times2 + (IsNeed4MorePush2 && i < PersianTmpLine2.Count % CurrentCount2 ? 1 : 0));
                 }
             }
 
@@ -564,7 +563,7 @@ namespace GardaVio
             {
                 if (EnglishSub_Old.Lines[i].Text.Trim() != "")
                 {
-                    ProLine = this.ProcessLine(EnglishSub_Old.Lines[i].Text, PersianSub.Lines[PersianPair4EnglishLine[i]].Text, i);
+                    ProLine = this.ProcessLine(EnglishSub_Old.Lines[i].Text, PersianSub.Lines[PersianPair4EnglishLine[i]].Text, PersianPair4EnglishLine[i]);
                     for (int j = 0; j < ProLine.EnglishLine.Count; j++)
                     {
                         CurRow = OffsetRow;
@@ -603,11 +602,10 @@ namespace GardaVio
                                 {
                                     ProLine.EqualFounded4EachLine.Add(t);
 
-                                    // TOC is indexed by the Persian line list, while
-                                    // LineNumInCurrSub is the old English index. Indexes past its
-                                    // end get "translated, not checked".
+                                    // TOC and LineNumInCurrSub both index the Persian line list;
+                                    // the Check flag is carried only with the check list ticked.
                                     if (ProLine.LineNumInCurrSub < TOC.Length)
-                                        NewTOC[t] = new TranslateOrCheck(TOC[ProLine.LineNumInCurrSub].Translate, TOC[ProLine.LineNumInCurrSub].Check);
+                                        NewTOC[t] = new TranslateOrCheck(TOC[ProLine.LineNumInCurrSub].Translate, TOC[ProLine.LineNumInCurrSub].Check && chkTransferCheckedList.Checked);
                                     else
                                         NewTOC[t] = new TranslateOrCheck(true, false);
 
@@ -686,10 +684,11 @@ namespace GardaVio
         }
 
         /// <summary>
-        /// First pass: an unmatched piece is prepended to the next matched piece, or appended to
-        /// the current one if it lies after it. The pass stops early once no later matched piece
-        /// exists. Second pass, backwards: pieces still unhandled are appended to the nearest
-        /// earlier matched piece. If no piece matched at all, nothing moves.
+        /// First pass: an unmatched piece is prepended to the piece after it, so a run of them
+        /// reaches the next matched piece in order. The pass stops once no later matched piece
+        /// exists. Second pass, backwards: the pieces left after the last matched one are appended
+        /// to the piece before them, so they reach that matched piece in order. If no piece
+        /// matched at all, nothing moves.
         /// </summary>
         private void MergeUnFoundedLine2OtherLine(ref ProcessedLine pl)
         {
@@ -704,25 +703,19 @@ namespace GardaVio
                 {
                     if (i >= row)
                     {
-                        for (int j = row + 1; j < pl.EnglishLine.Count; j++)
+                        for (int j = i + 1; j < pl.EnglishLine.Count; j++)
                         {
                             if (pl.EqualFounded4EachLine[j] != -1 && j > row)
                             {
                                 row = j;
-                                pl.PersianEqual[row] = this.ConvertSepType2String(pl.SepType) + pl.PersianEqual[row];
-                                pl.PersianEqual[row] = pl.PersianEqual[i] + pl.PersianEqual[row];
-                                IsHandled[i] = true;
                                 break;
                             }
                         }
-                        if (i <= row) break;
+                        if (i >= row) break;
                     }
-                    else
-                    {
-                        IsHandled[i] = true;
-                        pl.PersianEqual[row] = pl.PersianEqual[row] + this.ConvertSepType2String(pl.SepType);
-                        pl.PersianEqual[row] = pl.PersianEqual[row] + pl.PersianEqual[i];
-                    }
+                    IsHandled[i] = true;
+                    pl.PersianEqual[i + 1] = this.ConvertSepType2String(pl.SepType) + pl.PersianEqual[i + 1];
+                    pl.PersianEqual[i + 1] = pl.PersianEqual[i] + pl.PersianEqual[i + 1];
                 }
                 else
                 {
@@ -737,23 +730,18 @@ namespace GardaVio
                 {
                     if (i <= row)
                     {
-                        for (int j = row - 1; j >= 0; j--)
+                        for (int j = i - 1; j >= 0; j--)
                         {
                             if (pl.EqualFounded4EachLine[j] != -1 && j < row)
                             {
                                 row = j;
-                                pl.PersianEqual[row] = pl.PersianEqual[row] + ConvertSepType2String(pl.SepType);
-                                pl.PersianEqual[row] = pl.PersianEqual[row] + pl.PersianEqual[i];
                                 break;
                             }
                         }
-                        if (i >= row) break;
+                        if (i <= row) break;
                     }
-                    else
-                    {
-                        pl.PersianEqual[row] = pl.PersianEqual[row] + ConvertSepType2String(pl.SepType);
-                        pl.PersianEqual[row] = pl.PersianEqual[row] + pl.PersianEqual[i];
-                    }
+                    pl.PersianEqual[i - 1] = pl.PersianEqual[i - 1] + ConvertSepType2String(pl.SepType);
+                    pl.PersianEqual[i - 1] = pl.PersianEqual[i - 1] + pl.PersianEqual[i];
                 }
             }
         }
@@ -876,7 +864,7 @@ namespace GardaVio
                 {
                     TotalMatched += MaxBig;
                     From.Add(RowMaxBig);
-                    To.Add(RowMaxBig + BigMatched);
+                    To.Add(RowMaxBig + MaxBig);
                 }
 
                 TotalLen += EngWord.Length;
