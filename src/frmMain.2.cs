@@ -59,6 +59,8 @@ namespace GardaVio
             CurrentProject.SaveProject();
             CurrentProject.SavePersianSubtitle(CurrentSubtitle.Name, CurrentPersian);
             new frmTiming(this).ShowDialog(this);
+            // Under Mono a dialog that disposes itself leaves its owner disabled.
+            Enabled = true;
         }
 
         private void itmCheckLongLines_Click(object sender, EventArgs e)
@@ -311,6 +313,8 @@ namespace GardaVio
             CurrentProject.SaveProject();
             CurrentProject.SavePersianSubtitle(CurrentSubtitle.Name, CurrentPersian);
             new frmSyncSubs(this).ShowDialog(this);
+            // Under Mono a dialog that disposes itself leaves its owner disabled.
+            Enabled = true;
         }
 
         private void itmTransferSubtitle_Click(object sender, EventArgs e)
@@ -321,6 +325,8 @@ namespace GardaVio
             CurrentProject.SaveProject();
             CurrentProject.SavePersianSubtitle(CurrentSubtitle.Name, CurrentPersian);
             new frmTransferSub(this).ShowDialog(this);
+            // Under Mono a dialog that disposes itself leaves its owner disabled.
+            Enabled = true;
         }
 
         private void itmTransportSubtitleSavedWords_Click(object sender, EventArgs e)

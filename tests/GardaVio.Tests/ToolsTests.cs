@@ -41,7 +41,7 @@ namespace GardaVio.Tests
             return Path.Combine(TestEnv.Home, "ZennoRia_Assistant", "Project", project);
         }
 
-        /// <summary>Runs act while closing each modal window it opens; returns their type names.</summary>
+        /// <summary>Runs act while disposing each modal window it opens, as the forms close themselves; returns their type names.</summary>
         static List<string> CloseModals(Action act)
         {
             List<string> seen = new List<string>();
@@ -53,7 +53,7 @@ namespace GardaVio.Tests
                     if (f.Modal)
                     {
                         seen.Add(f.GetType().Name);
-                        f.Close();
+                        f.Dispose();
                         break;
                     }
             };
@@ -97,7 +97,9 @@ namespace GardaVio.Tests
             frmMain frm = OpenProject("Open" + form, "1\r\n00:00:01,000 --> 00:00:02,000\r\nسلام\r\n",
                 "1\r\n00:00:01,000 --> 00:00:02,000\r\nHello\r\n", TC);
             frm.CurrentPersian.Lines[0].Text = "سلام دوباره";
+            frm.Show();
             Assert.Equal(new[] { form }, CloseModals(() => Call(frm, handler, null, EventArgs.Empty)));
+            Assert.True(frm.Enabled);
             // The Persian file was saved before the form opened.
             Assert.Contains("سلام دوباره", File.ReadAllText(Path.Combine(ProjectFolder("Open" + form), "S_Persian.srt"), Arabic));
             frm.Dispose();
