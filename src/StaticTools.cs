@@ -54,11 +54,13 @@ namespace GardaVio
             foreach (InputLanguage inp in InputLanguage.InstalledInputLanguages)
             {
                 // Matches when the layout name, lower-cased, is a substring of "farsi persian",
-                // such as "persian" or "farsi". Returns null when no such layout is installed.
+                // such as "persian" or "farsi".
                 if ("farsi persian".IndexOf(inp.LayoutName.ToLower()) >= 0)
                     return inp;
             }
-            return null;
+            // With no such layout the default one is given, as Windows takes a null layout; Mono
+            // throws on null.
+            return InputLanguage.DefaultInputLanguage;
         }
 
         public static InputLanguage GetUSLang()

@@ -427,8 +427,9 @@ namespace GardaVio
             if (this.Lines == null)
                 this.Lines = new TranslateOrCheck[0];
 
-            // An empty array allows only index 0, which lets the first line be inserted.
-            if (this.Lines == null || index < 0 || (this.Lines.Length > 0 && index >= this.Lines.Length))
+            // An empty array allows only index 0, which lets the first line be inserted. Before
+            // also takes index Lines.Length, which appends.
+            if (this.Lines == null || index < 0 || (this.Lines.Length > 0 && index >= this.Lines.Length + (before ? 1 : 0)))
                 return false;
 
             TranslateOrCheck[] temp = new TranslateOrCheck[this.Lines.Length + 1];

@@ -44,16 +44,12 @@ namespace GardaVio
         {
             if (ActionsList.Count > Size)
             {
+                // The position moves back with each entry trimmed from the front, so it stays on
+                // the same action.
                 while (ActionsList.Count > Size)
                 {
                     ActionsList.RemoveAt(0);
-                }
-
-                // Trimming from the front may leave the position past the end; clamp it to the
-                // last entry.
-                if (CurrentPosition > ActionsList.Count - 1)
-                {
-                    CurrentPosition = ActionsList.Count - 1;
+                    CurrentPosition--;
                 }
             }
         }

@@ -741,6 +741,9 @@ namespace GardaVio
             }
             this.pControlPlay.Enabled = true;
             // The last worked line of the subtitle is reselected, and the player then jumps to it.
+            // Mono enters the first row while it is added, before its text is set, so the current
+            // cell is dropped first and the row is entered again with its text.
+            gridTexts.CurrentCell = null;
             SelectRowOfGridText(this.CurrentSubtitle.LastNum);
             itmJump2CurrLine_Click(this, new EventArgs());
 

@@ -240,14 +240,15 @@ namespace GardaVio
                         // Styles are widened to whole lines. The start moves back to the line
                         // start and the end forward to the next "\n" or the end of the text. This
                         // matches ConvertNormal2Reverse, which reads styles back one line at a
-                        // time.
+                        // time. The "\n" is looked for with the tags still ahead stripped, so it
+                        // is where it will be in the decoded text.
                         nStartX = strEnc.LastIndexOf("\n", TagList[k].StartPos);
                         if (nStartX < 0)
                             TagList[k].StartPos = 0;
                         else
                             TagList[k].StartPos = nStartX + 2;
 
-                        nEndX = strEnc.IndexOf("\n", TagList[k].EndPos);
+                        nEndX = StaticTools.RemoveTagsFromString(strEnc).IndexOf("\n", TagList[k].EndPos);
                         if (nEndX > 0)
                             TagList[k].EndPos = nEndX;
                         else
@@ -332,7 +333,7 @@ namespace GardaVio
                 if ((txtText.SelectionFont.Style & FontStyle.Italic) == FontStyle.Italic)
                     strTempReverse = "<i>" + strTempReverse + "</i>";
                 // Black is taken as "no colour", so black text never gets a font tag.
-                if (txtText.SelectionColor != Color.Black)
+                if (txtText.SelectionColor.ToArgb() != Color.Black.ToArgb())
                     strTempReverse = "<font color=\"#" + StaticTools.ConvertColorToString(txtText.SelectionColor) + "\">" + strTempReverse + "</font>";
 
                 txtText.DeselectAll();
@@ -910,7 +911,9 @@ namespace GardaVio
                 // "\n" is at 2, StartPos is 4, and 3 is the start of "cd".
                 if (TagStruct.StartPos > 0)
                     TagStruct.StartPos = TagStruct.StartPos - 1;
-                txtText.Select(TagStruct.StartPos, TagStruct.EndPos - TagStruct.StartPos + 1);
+                // The selection stops before the line's "\n"; Mono would carry the style over
+                // it into the next line.
+                txtText.Select(TagStruct.StartPos, TagStruct.EndPos - TagStruct.StartPos);
 
                 switch (TagStruct.TagType)
                 {

@@ -911,20 +911,20 @@ namespace GardaVio
 
         private void itmBeginSiteTitle_Click(object sender, System.EventArgs e)
         {
-            // Each title item stores its text in Tag. An empty Tag means nothing is set and the
-            // click does nothing.
-            if (this.itmBeginSiteTitle.Tag == null)
+            // Each title item stores its text in Tag. A Tag with no text (null, the bare object
+            // LoadDefaultValues sets, or "") means nothing is set and the click does nothing.
+            string str = this.itmBeginSiteTitle.Tag as string;
+            if (string.IsNullOrEmpty(str))
                 return;
-            string str = (string)this.itmBeginSiteTitle.Tag;
             str = GardaVio.StaticTools.ConvertRNTON(str);
             this.ShowSubtitleInRichTextBox(str);
         }
 
         private void itmEndSiteTitle_Click(object sender, System.EventArgs e)
         {
-            if (this.itmEndSiteTitle.Tag == null)
+            string str = this.itmEndSiteTitle.Tag as string;
+            if (string.IsNullOrEmpty(str))
                 return;
-            string str = (string)this.itmEndSiteTitle.Tag;
             str = GardaVio.StaticTools.ConvertRNTON(str);
             this.ShowSubtitleInRichTextBox(str);
         }
@@ -981,18 +981,18 @@ namespace GardaVio
 
         private void itmBeginTransTitle_Click(object sender, System.EventArgs e)
         {
-            if (this.itmBeginTransTitle.Tag == null)
+            string str = this.itmBeginTransTitle.Tag as string;
+            if (string.IsNullOrEmpty(str))
                 return;
-            string str = (string)this.itmBeginTransTitle.Tag;
             str = GardaVio.StaticTools.ConvertRNTON(str);
             this.ShowSubtitleInRichTextBox(str);
         }
 
         private void itmEndTransTitle_Click(object sender, System.EventArgs e)
         {
-            if (this.itmEndTransTitle.Tag == null)
+            string str = this.itmEndTransTitle.Tag as string;
+            if (string.IsNullOrEmpty(str))
                 return;
-            string str = (string)this.itmEndTransTitle.Tag;
             str = GardaVio.StaticTools.ConvertRNTON(str);
             this.ShowSubtitleInRichTextBox(str);
         }

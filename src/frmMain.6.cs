@@ -1091,10 +1091,13 @@ namespace GardaVio
         private void btnCut_Click(object sender, EventArgs e)
         {
             // Clipboard access can throw when another program holds the clipboard; the text is
-            // still removed from the box below.
+            // still removed from the box below. The conversion drops the selection, so it is put
+            // back first.
+            int start = txtText.SelectionStart, length = txtText.SelectionLength;
             try { System.Windows.Forms.Clipboard.SetText(this.ConvertNormal2Reverse(txtText.SelectedText)); }
             catch (System.Exception) { }
 
+            txtText.Select(start, length);
             txtText.SelectedText = "";
             txtText.Focus();
         }
