@@ -469,18 +469,19 @@ namespace GardaVio
             List<string> list = GetSubtitleDuration();
             string sTimeStart= list[0];
             string sTimeEnd= list[1];
-            // This is set before raising the event so that the close triggered by Dispose does not
-            // also report a cancel.
+            // This is set before raising the event so that the close below does not also report a
+            // cancel. The form closes rather than disposes itself: under Mono a dialog that
+            // disposes itself leaves its owner disabled.
             ButtonPushed = true;
             DurationFinish(sTimeStart, sTimeEnd);
-            base.Dispose();
+            Close();
         }
 
         private void frmAddLineOption_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
-                base.Dispose();
+                Close();
             }
         }
 
@@ -538,7 +539,7 @@ namespace GardaVio
             // The length goes back in mask text format, not milliseconds, and the count goes back
             // as already checked.
             MultiDurationFinish(sTimeStart, sTimeEnd, sLength, i);
-            base.Dispose();
+            Close();
         }
 
         private List<string> GetSubtitleDuration()

@@ -142,7 +142,7 @@ namespace GardaVio
         {
             if (e.KeyCode == Keys.Escape)
             {
-                Dispose();
+                Close();
             }
         }
     }

@@ -144,14 +144,14 @@ namespace GardaVio
             // start.
             sf.Lines[index].StartTime = txtTimeStart.Text;
             sf.Lines[index].EndTime = txtTimeEnd.Text;
-            Dispose();
+            Close();
         }
 
         private void frmEditTime_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
-                Dispose();
+                Close();
             }
         }
     }

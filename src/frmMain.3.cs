@@ -123,6 +123,10 @@ namespace GardaVio
             // The text box font line carries only name and size; its style is never restored.
             NewFont = new Font(strFont[0], float.Parse(strFont[1]));
             txtText.Font = NewFont;
+            // The font clears the styles of the line the project load has shown, so it is shown
+            // again.
+            if (gridTexts.CurrentRow != null)
+                ShowSubtitleInRichTextBox(gridTexts[3, gridTexts.CurrentRow.Index].Value.ToString());
 
             str = sr.ReadLine();
             // Titles may span several lines, so they are stored with line breaks replaced and
@@ -741,8 +745,8 @@ namespace GardaVio
             }
             this.pControlPlay.Enabled = true;
             // The last worked line of the subtitle is reselected, and the player then jumps to it.
-            // Mono enters the first row while it is added, before its text is set, so the current
-            // cell is dropped first and the row is entered again with its text.
+            // Mono enters the first added row before its cells hold values and does not enter it
+            // again when it is selected, so the current cell is cleared first to fill the edit box.
             gridTexts.CurrentCell = null;
             SelectRowOfGridText(this.CurrentSubtitle.LastNum);
             itmJump2CurrLine_Click(this, new EventArgs());

@@ -256,7 +256,9 @@ namespace GardaVio
                 }
                 else if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Enter)
                 {
-                    e.Handled = true;
+                    // The key press is suppressed too: Mono would otherwise type the Enter over the
+                    // next line's text, which is selected by then.
+                    e.SuppressKeyPress = true;
                     // Alt leaves the line's translated flag as it is. Without Alt the line is
                     // marked as translated before moving on.
                     if (e.Alt)
@@ -270,7 +272,7 @@ namespace GardaVio
                 }
                 else if (e.KeyCode == System.Windows.Forms.Keys.Back)
                 {
-                    e.Handled = true;
+                    e.SuppressKeyPress = true;
                     if (e.Alt)
                         this.JumpToPreviousPersianSubLine(Boolean3.NoChange, true);
                     else
@@ -398,7 +400,9 @@ namespace GardaVio
                         this.CurrentSubtitle.Lines[this.CurrentSubtitle.LastNum].Translate = true;
                         break;
                 }
-                if(CheckUndo)
+                // A move that leaves the flag as it is records nothing: undoing it would flip the
+                // flag.
+                if(CheckUndo && translate != Boolean3.NoChange)
                 {
                     GardaVio.UndoRedo clsUndoRedo = new GardaVio.UndoRedo();
                     clsUndoRedo.LineNum = this.CurrentSubtitle.LastNum;
@@ -447,7 +451,7 @@ namespace GardaVio
                     break;
             }
 
-            if (CheckUndo)
+            if (CheckUndo && translate != Boolean3.NoChange)
             {
                 GardaVio.UndoRedo clsUndoRedo = new GardaVio.UndoRedo();
                 clsUndoRedo.LineNum = this.CurrentSubtitle.LastNum;

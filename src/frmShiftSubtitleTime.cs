@@ -156,14 +156,14 @@ namespace GardaVio
                 frmMainRef.gridTexts[2, i].Value = lines[i].EndTime;
             }
             frmMainRef.CurrentProject.SavePersianSubtitle(frmMainRef.CurrentSubtitle.Name, frmMainRef.CurrentPersian);
-            Dispose();
+            Close();
         }
 
         private void frmShiftSubtitleTime_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
-                Dispose();
+                Close();
             }
         }
     }

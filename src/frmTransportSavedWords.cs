@@ -109,14 +109,14 @@ namespace GardaVio
                 for (int j = other.SavedWord.Count - 1; j >= 0; j--)
                     sub.AddSavedWord(new Subtitle.clsSavedWord(1, other.SavedWord[j].word));
             }
-            Dispose();
+            Close();
         }
 
         private void frmTransportSavedWords_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
-                Dispose();
+                Close();
             }
         }
     }

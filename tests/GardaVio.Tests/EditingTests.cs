@@ -72,8 +72,11 @@ namespace GardaVio.Tests
             frm.txtText.Text = "سلام";
             frm.txtText.SelectAll();
             Call(frm, "btnBold_Click", frm, EventArgs.Empty);
-            Key(frm, "txtText_KeyDown", Keys.Control | Keys.Return);
+            KeyEventArgs enter = new KeyEventArgs(Keys.Control | Keys.Return);
+            Call(frm, "txtText_KeyDown", frm, enter);
 
+            // The Enter must not reach the box, where the next line is selected by then.
+            Assert.True(enter.SuppressKeyPress);
             Assert.Equal("<b>سلام</b>\r\n", frm.gridTexts[3, 0].Value);
             Assert.Equal(1, frm.gridTexts.CurrentRow.Index);
             Assert.True(frm.CurrentSubtitle.Lines[0].Translate);
@@ -92,9 +95,11 @@ namespace GardaVio.Tests
             Key(frm, "frmMain_KeyDown", Keys.Control | Keys.T);
             Assert.Equal(Color.GreenYellow, frm.gridTexts[0, 0].Style.BackColor);
             Assert.Contains("\r\n11\r\n00\r\n", ProjectOnDisk("flags"));
+            // Leaving the edit box commits the line without an action to undo.
+            Call(frm, "txtText_Leave", frm, EventArgs.Empty);
 
             Call(frm, "itmUndo_Click", frm, EventArgs.Empty);
-            Assert.False(frm.CurrentSubtitle.Lines[0].Translate);
+            Assert.False(frm.CurrentSubtitle.Lines[0].Translate || frm.CurrentSubtitle.Lines[1].Translate);
             Call(frm, "itmUndo_Click", frm, EventArgs.Empty);
             Assert.False(frm.CurrentSubtitle.Lines[0].Check);
             Assert.Equal(Color.White, frm.gridTexts[0, 0].Style.BackColor);
