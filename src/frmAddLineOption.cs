@@ -448,6 +448,7 @@ namespace GardaVio
                 // An empty start and end tell the caller the dialog ended without a choice.
                 DurationFinish("", "");
             }
+            Dispose();
         }
 
         private void cmdAdd_Click(object sender, EventArgs e)
@@ -470,8 +471,8 @@ namespace GardaVio
             string sTimeStart= list[0];
             string sTimeEnd= list[1];
             // This is set before raising the event so that the close below does not also report a
-            // cancel. The form closes rather than disposes itself: under Mono a dialog that
-            // disposes itself leaves its owner disabled.
+            // cancel. The form closes rather than disposes itself (under Mono a dialog that
+            // disposes itself leaves its owner disabled) and is disposed once closed.
             ButtonPushed = true;
             DurationFinish(sTimeStart, sTimeEnd);
             Close();

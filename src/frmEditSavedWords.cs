@@ -96,6 +96,7 @@ namespace GardaVio
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "ویرایش کلمات ذخیره شده زیرنویس جاری";
             this.KeyUp += new KeyEventHandler(this.frmEditSavedWords_KeyUp);
+            this.FormClosed += new FormClosedEventHandler(this.frmEditSavedWords_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -136,6 +137,15 @@ namespace GardaVio
                 return;
             sub.SavedWord.RemoveAt(lstWords.SelectedIndex);
             ShowWords();
+        }
+
+        /// <summary>
+        /// The form closes rather than disposes itself (under Mono a dialog that disposes itself
+        /// leaves its owner disabled) and is disposed once closed.
+        /// </summary>
+        private void frmEditSavedWords_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Dispose();
         }
 
         private void frmEditSavedWords_KeyUp(object sender, KeyEventArgs e)

@@ -114,6 +114,7 @@ namespace GardaVio
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "ویرایش زمان خط جاری";
             this.KeyUp += new KeyEventHandler(this.frmEditTime_KeyUp);
+            this.FormClosed += new FormClosedEventHandler(this.frmEditTime_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -145,6 +146,15 @@ namespace GardaVio
             sf.Lines[index].StartTime = txtTimeStart.Text;
             sf.Lines[index].EndTime = txtTimeEnd.Text;
             Close();
+        }
+
+        /// <summary>
+        /// The form closes rather than disposes itself (under Mono a dialog that disposes itself
+        /// leaves its owner disabled) and is disposed once closed.
+        /// </summary>
+        private void frmEditTime_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Dispose();
         }
 
         private void frmEditTime_KeyUp(object sender, KeyEventArgs e)

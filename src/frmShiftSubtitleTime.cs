@@ -115,6 +115,7 @@ namespace GardaVio
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "جابجایی زمان زیرنویس جاری";
             this.KeyUp += new KeyEventHandler(this.frmShiftSubtitleTime_KeyUp);
+            this.FormClosed += new FormClosedEventHandler(this.frmShiftSubtitleTime_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -157,6 +158,15 @@ namespace GardaVio
             }
             frmMainRef.CurrentProject.SavePersianSubtitle(frmMainRef.CurrentSubtitle.Name, frmMainRef.CurrentPersian);
             Close();
+        }
+
+        /// <summary>
+        /// The form closes rather than disposes itself (under Mono a dialog that disposes itself
+        /// leaves its owner disabled) and is disposed once closed.
+        /// </summary>
+        private void frmShiftSubtitleTime_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Dispose();
         }
 
         private void frmShiftSubtitleTime_KeyUp(object sender, KeyEventArgs e)

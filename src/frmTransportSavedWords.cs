@@ -83,6 +83,7 @@ namespace GardaVio
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "انتقال کلمات ذخیره شده از سایر زیرنویس ها";
             this.KeyUp += new KeyEventHandler(this.frmTransportSavedWords_KeyUp);
+            this.FormClosed += new FormClosedEventHandler(this.frmTransportSavedWords_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -110,6 +111,15 @@ namespace GardaVio
                     sub.AddSavedWord(new Subtitle.clsSavedWord(1, other.SavedWord[j].word));
             }
             Close();
+        }
+
+        /// <summary>
+        /// The form closes rather than disposes itself (under Mono a dialog that disposes itself
+        /// leaves its owner disabled) and is disposed once closed.
+        /// </summary>
+        private void frmTransportSavedWords_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Dispose();
         }
 
         private void frmTransportSavedWords_KeyUp(object sender, KeyEventArgs e)
