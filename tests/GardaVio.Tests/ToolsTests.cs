@@ -96,8 +96,10 @@ namespace GardaVio.Tests
         {
             frmMain frm = OpenProject("Open" + form, "1\r\n00:00:01,000 --> 00:00:02,000\r\nسلام\r\n",
                 "1\r\n00:00:01,000 --> 00:00:02,000\r\nHello\r\n", TC);
-            frm.CurrentPersian.Lines[0].Text = "سلام دوباره";
             frm.Show();
+            Application.DoEvents();
+            Assert.NotNull(frm.CurrentEnglish);
+            frm.CurrentPersian.Lines[0].Text = "سلام دوباره";
             Assert.Equal(new[] { form }, CloseModals(() => Call(frm, handler, null, EventArgs.Empty)));
             Assert.True(frm.Enabled);
             // The Persian file was saved before the form opened.
