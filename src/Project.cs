@@ -56,7 +56,7 @@ namespace GardaVio
         /// </summary> 
         public bool SaveProjectAS(string path)
         {
-            string NewPath = path.Substring(0, path.LastIndexOf("\\") + 1); 
+            string NewPath = path.Substring(0, path.LastIndexOfAny(new char[] { '\\', '/' }) + 1); 
             
 
             DirectoryInfo di = new DirectoryInfo(NewPath + this.Name);
@@ -115,7 +115,7 @@ namespace GardaVio
                 sw.Close();
                 return false;
             }
-            string OriPath = SubPath.Substring(0, SubPath.LastIndexOf("\\"));
+            string OriPath = SubPath.Substring(0, SubPath.LastIndexOfAny(new char[] { '\\', '/' }));
             sw.Write(s.GetSaveString());
             sw.Close();
 
@@ -164,7 +164,7 @@ namespace GardaVio
             
             Subtitle s;
             
-            string NewPath=ProjectPath.Substring(0,ProjectPath.LastIndexOf('\\')+1);
+            string NewPath=ProjectPath.Substring(0,ProjectPath.LastIndexOfAny(new char[] { '\\', '/' })+1);
             bool IsFilesMoved = false;
             if (NewPath != StaticTools.GetProjectFolderPath())
             {

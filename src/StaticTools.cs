@@ -255,7 +255,7 @@ namespace GardaVio
         public static string GetProjectFolderPath()
         {
             string path = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            path += "\\ZennoRia_Assistant\\Project\\";
+            path += "\\ZennoRia_Assistant\\Project\\".Replace('\\', Path.DirectorySeparatorChar);
             return path;
         }
 

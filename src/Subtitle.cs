@@ -86,9 +86,9 @@ namespace GardaVio
         }
         public void SavePersianSubtitle(string ProjName,SubtitleFile sf)
         {
-            // The Persian file is always written as code page 1256, whatever Encod holds, while
-            // GetPersian reads it back with the encoding for Encod.
-            StreamWriter ss = new StreamWriter(File.Open(StaticTools.GetProjectFolderPath() + ProjName + "\\" + this.PersianName, FileMode.Create), Encoding.GetEncoding(1256));
+            // The Persian file is written with the encoding for Encod, the one GetPersian reads it
+            // back with.
+            StreamWriter ss = new StreamWriter(File.Open(StaticTools.GetProjectFolderPath() + ProjName + "\\" + this.PersianName, FileMode.Create), StaticTools.GetEncoding(this.Encod));
             for (int i = 0; i < sf.Lines.Count; i++)
             {
                 ss.WriteLine((i + 1));

@@ -153,7 +153,7 @@ namespace GardaVio
                     f(txtTime.Text);
                     break;
             }
-            Dispose();
+            Close();
         }
 
         private void frmInput_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -161,7 +161,7 @@ namespace GardaVio
 	        if (e.KeyCode == Keys.Escape)
 	        {
                 f("");
-                Dispose();
+                Close();
 	        }
         }
     }

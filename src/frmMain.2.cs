@@ -14,6 +14,14 @@ namespace GardaVio
     {
         private void SaveCurrentSort_Click(object sender, EventArgs e)
         {
+            if (CurrentProject == null)
+                return;
+            // The subtitles take the order of the project grid's rows, as sorted on screen.
+            System.Collections.Generic.List<Subtitle> subs = new System.Collections.Generic.List<Subtitle>();
+            foreach (DataGridViewRow row in gridProject.Rows)
+                subs.Add(CurrentProject.GetSubtitleByName(row.Cells[0].Value.ToString()));
+            CurrentProject.Subtitles = subs;
+            CurrentProject.SaveProject();
         }
 
         private void cmbSymbols_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -46,6 +54,20 @@ namespace GardaVio
 
         private void gridProject_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
+            // Column 1 holds "done/total" and column 2 a fraction: both sort as numbers, done
+            // first and then total; the other columns sort as text.
+            if (e.Column.Index == 1)
+            {
+                string[] v1 = e.CellValue1.ToString().Split('/'), v2 = e.CellValue2.ToString().Split('/');
+                e.SortResult = int.Parse(v1[0]).CompareTo(int.Parse(v2[0]));
+                if (e.SortResult == 0)
+                    e.SortResult = int.Parse(v1[1]).CompareTo(int.Parse(v2[1]));
+            }
+            else if (e.Column.Index == 2)
+                e.SortResult = Convert.ToDouble(e.CellValue1).CompareTo(Convert.ToDouble(e.CellValue2));
+            else
+                e.SortResult = string.Compare(e.CellValue1.ToString(), e.CellValue2.ToString());
+            e.Handled = true;
         }
 
         private void itmChangeTiming_Click(object sender, EventArgs e)
@@ -98,6 +120,14 @@ namespace GardaVio
 
         private void mnuOpenEngSubFile_Click(object sender, EventArgs e)
         {
+            if (CurrentProject == null || gridProject.CurrentRow == null)
+                return;
+            string prevname = gridProject[0, gridProject.CurrentRow.Index].Value.ToString();
+            string st = StaticTools.GetProjectFolderPath() + CurrentProject.Name + "\\" + CurrentProject.GetSubtitleByName(prevname).EnglishName;
+            if (System.IO.File.Exists(st))
+            {
+                System.Diagnostics.Process.Start(st);
+            }
         }
 
         private void tlbCheckLongLines_Click(object sender, EventArgs e)

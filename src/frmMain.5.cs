@@ -53,7 +53,7 @@ namespace GardaVio
                 NewSub.SetSaveString(temp);
                 // Takes the folder of the chosen file. The Persian and English file names stored
                 // in the subtitle are resolved relative to it.
-                string fileSubPath = OpenSubtitle.FileName.Substring(0, OpenSubtitle.FileName.LastIndexOf("\\"));
+                string fileSubPath = OpenSubtitle.FileName.Substring(0, OpenSubtitle.FileName.LastIndexOfAny(new char[] { '\\', '/' }));
                 if (!System.IO.File.Exists(fileSubPath + "\\" + NewSub.PersianName))
                 {
                     System.Windows.Forms.MessageBox.Show("فایل زیرنویس فارسی موردنظر در کنار پروژه قرار ندارد");
@@ -885,7 +885,7 @@ namespace GardaVio
             SaveAS.FileName = this.CurrentProject.Name;
             if (SaveAS.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                if (this.CurrentProject.SaveProjectAS(SaveAS.FileName + ".MBTAP"))
+                if (this.CurrentProject.SaveProjectAS(SaveAS.FileName))
                     System.Windows.Forms.MessageBox.Show("ذخیره سازی با موفقیت انجام شد");
             }
         }

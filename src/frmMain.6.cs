@@ -1077,9 +1077,8 @@ namespace GardaVio
             if (CurrentProject == null || gridProject.CurrentRow == null)
                 return;
             string prevname = gridProject[0, gridProject.CurrentRow.Index].Value.ToString();
-            // The path is built from the current subtitle, not from the row selected in the
-            // project grid.
-            string st = StaticTools.GetProjectFolderPath() + CurrentProject.Name + "\\" + CurrentSubtitle.PersianName;
+            // The path is built from the subtitle of the row selected in the project grid.
+            string st = StaticTools.GetProjectFolderPath() + CurrentProject.Name + "\\" + CurrentProject.GetSubtitleByName(prevname).PersianName;
             if (System.IO.File.Exists(st))
             {
                 System.Diagnostics.Process.Start(st);

@@ -75,7 +75,7 @@ namespace GardaVio
                 break;
             }
             System.Windows.Forms.MessageBox.Show("متن پست پیشرفت کار با موفقیت ایجاد شد. در ادیتور سایت آنرا Paste کنید.", "ایجاد پست", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
-            base.Dispose();
+            base.Close();
         }
 
         private string MakeReport()
@@ -150,7 +150,7 @@ namespace GardaVio
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Escape)
             {
-                this.Dispose();
+                this.Close();
             }
         }
 

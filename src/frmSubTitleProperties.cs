@@ -91,7 +91,7 @@ namespace GardaVio
             MessageBox.Show("تغییرات با موفقیت ذخیره شد");
             // The changes are already applied to CurrSubtitle, so closing the form discards
             // nothing.
-            this.Dispose();
+            this.Close();
         }
 
         private void cmdDelEnglishPath_Click(object sender, EventArgs e)
@@ -106,7 +106,7 @@ namespace GardaVio
 
         private void frmSubtitleProperties_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Escape) this.Dispose();
+            if (e.KeyCode == Keys.Escape) this.Close();
         }
 
     }
