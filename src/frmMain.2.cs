@@ -70,6 +70,15 @@ namespace GardaVio
             e.Handled = true;
         }
 
+        private void gridProject_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            // Mono raises CellDoubleClick for cells only, so a double-click on a row header is
+            // passed on here (on Windows the second call finds the subtitle already default).
+            DataGridView.HitTestInfo hit = gridProject.HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader)
+                gridProject_CellDoubleClick(sender, new DataGridViewCellEventArgs(-1, hit.RowIndex));
+        }
+
         private void itmChangeTiming_Click(object sender, EventArgs e)
         {
         }

@@ -741,6 +741,9 @@ namespace GardaVio
             }
             this.pControlPlay.Enabled = true;
             // The last worked line of the subtitle is reselected, and the player then jumps to it.
+            // Mono enters the first added row before its cells hold values and does not enter it
+            // again when it is selected, so the current cell is cleared first to fill the edit box.
+            gridTexts.CurrentCell = null;
             SelectRowOfGridText(this.CurrentSubtitle.LastNum);
             itmJump2CurrLine_Click(this, new EventArgs());
 

@@ -1195,6 +1195,7 @@ namespace GardaVio
 			this.gridProject.TabIndex = 0;
 			this.gridProject.SortCompare += new System.Windows.Forms.DataGridViewSortCompareEventHandler(this.gridProject_SortCompare);
 			this.gridProject.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridProject_CellDoubleClick);
+			this.gridProject.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.gridProject_MouseDoubleClick);
 			// 
 			// TName
 			// 
