@@ -58,19 +58,29 @@ namespace GardaVio.Tests
         /// <summary>The main window with a new project NAME holding subtitles of three Persian lines each.</summary>
         private static frmMain MainWith(string name, params string[] subs)
         {
+            string dir = Folder + name + "/";
             frmMain m = new frmMain();
             m.Show();
             Application.DoEvents();
             Assert.True((bool)Call(m, "CreateNewProject", name));
             foreach (string sub in subs)
             {
-                File.Copy(TestEnv.WriteSrt(sub + ".srt", Arabic, "سلام", "خوب", "بله"), Folder + name + "/" + sub + "_Persian.srt");
+                File.Copy(TestEnv.WriteSrt(sub + ".srt", Arabic, "سلام", "خوب", "بله"), dir + sub + "_Persian.srt");
                 m.CurrentProject.AddNewSubtitle(new Subtitle { Name = sub, PersianName = sub + "_Persian.srt" });
                 m.LoadCurrentSubtitle();
             }
             m.CurrentProject.SaveProject();
             m.ShowSubtitlesStatus(true);
             return m;
+        }
+
+        /// <summary>Loads a .MBTAP, closing any message it shows; null when it is refused.</summary>
+        private static Project Load(string path)
+        {
+            Project p = new Project();
+            bool loaded = false;
+            Answering(f => f.Close(), () => loaded = p.LoadProject(path));
+            return loaded ? p : null;
         }
 
         private static DataGridView Grid(frmMain m)
@@ -110,9 +120,7 @@ namespace GardaVio.Tests
         {
             using (frmMain m = MainWith("Own", "A"))
             {
-                Project p = new Project();
-                Assert.True(p.LoadProject(Path.Combine(Folder, "Own.MBTAP")));
-                Assert.Equal("A", p.Subtitles[0].Name);
+                Assert.Equal("A", Load(Path.Combine(Folder, "Own.MBTAP")).Subtitles[0].Name);
                 Assert.True(File.Exists(Folder + "Own/A_Persian.srt"));
             }
         }
@@ -129,7 +137,7 @@ namespace GardaVio.Tests
                 m.CurrentProject.RemoveProject();
                 Assert.False(Directory.Exists(Folder + "Away"));
 
-                Assert.True(new Project().LoadProject(other + "/Away.MBTAP"));
+                Assert.NotNull(Load(other + "/Away.MBTAP"));
                 Assert.True(File.Exists(Folder + "Away.MBTAP"));
                 Assert.True(File.Exists(Folder + "Away/A_Persian.srt"));
             }
@@ -145,7 +153,7 @@ namespace GardaVio.Tests
                 ListBox lst = Field<ListBox>(frm, "lstProjects");
                 Assert.Contains("RecentA", lst.Items.Cast<string>());
                 lst.SelectedItem = "RecentA";
-                Call(frm, "cmdOpen_Click", null, EventArgs.Empty);
+                Answering(f => f.Close(), () => Call(frm, "cmdOpen_Click", null, EventArgs.Empty));
                 Assert.Equal("RecentA", m.CurrentProject.Name);
                 Assert.Equal("A", m.CurrentSubtitle.Name);
                 Assert.Equal(1, Grid(m).Rows.Count);
@@ -274,9 +282,7 @@ namespace GardaVio.Tests
             {
                 Grid(m).Sort(Grid(m).Columns[0], System.ComponentModel.ListSortDirection.Ascending);
                 Call(m, "SaveCurrentSort_Click", null, EventArgs.Empty);
-                Project p = new Project();
-                Assert.True(p.LoadProject(Folder + "Order.MBTAP"));
-                Assert.Equal(new[] { "A", "B" }, p.Subtitles.Select(s => s.Name));
+                Assert.Equal(new[] { "A", "B" }, Load(Folder + "Order.MBTAP").Subtitles.Select(s => s.Name));
             }
         }
 
@@ -289,10 +295,8 @@ namespace GardaVio.Tests
         {
             string path = Path.Combine(TestEnv.Home, "bad.MBTAP");
             File.WriteAllText(path, content);
-            bool loaded = true;
-            Answering(f => f.Close(), () => loaded = new Project().LoadProject(path));
-            Assert.False(loaded);
-            Assert.False(new Project().LoadProject(Path.Combine(TestEnv.Home, "missing.MBTAP")));
+            Assert.Null(Load(path));
+            Assert.Null(Load(Path.Combine(TestEnv.Home, "missing.MBTAP")));
         }
 
         [Fact]
