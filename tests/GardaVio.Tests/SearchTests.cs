@@ -61,10 +61,10 @@ namespace GardaVio.Tests
             return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        /// <summary>The project file as the program names it, so LoadProject takes it as already in place.</summary>
+        /// <summary>The project file in the project folder, so LoadProject takes it as already in place.</summary>
         private static string ProjectFile(string proj)
         {
-            return TestEnv.Home + "\\ZennoRia_Assistant\\Project\\" + proj + ".MBTAP";
+            return Path.Combine(TestEnv.Home, "ZennoRia_Assistant", "Project", proj + ".MBTAP");
         }
 
         private static int Row(frmMain frm)

@@ -81,6 +81,8 @@ namespace GardaVio.Tests
             p.AddNewSubtitle(s);
             p.SaveProject();
             frmMain frm = new frmMain();
+            // Shown first: its Load reads Settings.txt, which may name another test's project.
+            frm.Show();
             frm.CurrentProject = p;
             Assert.True(frm.LoadCurrentSubtitle());
             return frm;
@@ -96,9 +98,6 @@ namespace GardaVio.Tests
         {
             frmMain frm = OpenProject("Open" + form, "1\r\n00:00:01,000 --> 00:00:02,000\r\nسلام\r\n",
                 "1\r\n00:00:01,000 --> 00:00:02,000\r\nHello\r\n", TC);
-            frm.Show();
-            Application.DoEvents();
-            Assert.NotNull(frm.CurrentEnglish);
             frm.CurrentPersian.Lines[0].Text = "سلام دوباره";
             Assert.Equal(new[] { form }, CloseModals(() => Call(frm, handler, null, EventArgs.Empty)));
             Assert.True(frm.Enabled);
