@@ -1,34 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
 namespace GardaVio
 {
 	/// <summary>
 	/// Help topic "2. shortcuts": the keys the main window's menus and key handlers define.
 	/// </summary>
-	public class frmShortcuts : Form
+	public class frmShortcuts : frmStart
 	{
-		private System.ComponentModel.IContainer components = null;
-		private TextBox txtHelp;
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && this.components != null)
-			{
-				this.components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-		private void InitializeComponent()
-		{
-			this.txtHelp = new TextBox();
-			base.SuspendLayout();
-			this.txtHelp.BackColor = SystemColors.Window;
-			this.txtHelp.Dock = DockStyle.Fill;
-			this.txtHelp.Multiline = true;
-			this.txtHelp.Name = "txtHelp";
-			this.txtHelp.ReadOnly = true;
-			this.txtHelp.ScrollBars = ScrollBars.Vertical;
-			this.txtHelp.TabIndex = 0;
-			this.txtHelp.Text = "میانبرهای منوها:\r\n" +
+		public frmShortcuts() : base("frmShortcuts", "میانبرهای نرم افزار", 400, "میانبرهای منوها:\r\n" +
 				"پروژه جدید (Ctrl+Alt+N)\r\n" +
 				"باز کردن پروژه قبلی (Ctrl+Alt+O)\r\n" +
 				"پروژه های اخیر (Ctrl+Alt+P)\r\n" +
@@ -73,40 +50,8 @@ namespace GardaVio
 				"چسباندن متن بدون قالب (Ctrl+V)\r\n" +
 				"منوی کادر ویرایش (Ctrl+M)\r\n" +
 				"کلمات ذخیره شده (Ctrl+W)\r\n" +
-				"بازگشت به جدول خطوط (Esc)";
-			this.txtHelp.SelectionStart = 0;
-			base.AutoScaleDimensions = new SizeF(7f, 14f);
-			base.AutoScaleMode = AutoScaleMode.Font;
-			base.ClientSize = new Size(420, 400);
-			base.Controls.Add(this.txtHelp);
-			base.Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 178);
-			base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
-			base.KeyPreview = true;
-			base.MaximizeBox = false;
-			base.MinimizeBox = false;
-			base.Name = "frmShortcuts";
-			this.RightToLeft = RightToLeft.Yes;
-			base.ShowIcon = false;
-			base.StartPosition = FormStartPosition.CenterScreen;
-			this.Text = "میانبرهای نرم افزار";
-			base.KeyUp += new KeyEventHandler(this.frmShortcuts_KeyUp);
-			base.ResumeLayout(false);
-			base.PerformLayout();
-		}
-		public frmShortcuts()
+				"بازگشت به جدول خطوط (Esc)")
 		{
-			this.InitializeComponent();
-		}
-		/// <summary>
-		/// KeyPreview lets Escape close the window whichever control has focus. Close, not
-		/// Dispose, ends the modal loop under Mono as well.
-		/// </summary>
-		private void frmShortcuts_KeyUp(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Escape)
-			{
-				base.Close();
-			}
 		}
 	}
 }
