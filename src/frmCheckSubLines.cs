@@ -100,7 +100,7 @@ namespace GardaVio
 		{
 			if (e.KeyCode == Keys.Escape)
 			{
-				Dispose();
+				Close();
 			}
 		}
 

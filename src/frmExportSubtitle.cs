@@ -54,7 +54,7 @@ namespace GardaVio
         private void frmExportSubtitle_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
-                this.Dispose();
+                this.Close();
         }
 
         private void InitializeComponent()

@@ -20,7 +20,8 @@ namespace GardaVio
             if (e.KeyCode == Keys.Escape)
             {
                 // This fires even when a child control has focus, because KeyPreview is on.
-                Dispose();
+                // Closed, not disposed: Mono loses the main window's keyboard after a Dispose here.
+                Close();
             }
         }
 

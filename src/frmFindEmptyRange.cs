@@ -71,7 +71,7 @@ namespace GardaVio
 		{
 			if (e.KeyCode == Keys.Escape)
 			{
-				Dispose();
+				Close();
 			}
 		}
 

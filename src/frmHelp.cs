@@ -114,7 +114,7 @@ namespace GardaVio
 		{
 			if (e.KeyCode == Keys.Escape)
 			{
-				base.Dispose();
+				base.Close();
 			}
 		}
 		private void lblInterface_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -191,6 +191,8 @@ namespace GardaVio
             }
             this.CurrentProject.SaveProject();
             this.ShowSubtitlesStatus(false);
+            // Mono does not repaint rows whose cell colours change while they are not selected.
+            this.gridTexts.Invalidate();
         }
 
         private void itmCheckedPersianLines_Click(object sender, EventArgs e)

@@ -22,6 +22,8 @@ namespace GardaVio
         public frmMain()
         {
             InitializeComponent();
+            // Mono gives a TextBox its own ContextMenu, which would win over cmnuEngTextEdit.
+            txtSubtitle.ContextMenu = null;
             CurrSearch = new SearchClass(this);
         }
 

@@ -58,7 +58,7 @@ namespace GardaVio
 		{
 			if (e.KeyCode == Keys.Escape)
 			{
-				Dispose();
+				Close();
 			}
 		}
 
