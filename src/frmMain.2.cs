@@ -71,30 +71,22 @@ namespace GardaVio
                 MessageBox.Show("زمان پایان خط جدید باید بعد از زمان شروع آن باشد");
                 return;
             }
-            SubtitleLine NewLine = new SubtitleLine();
-            NewLine.StartTime = NewSubStartTime;
-            NewLine.EndTime = EndTime;
             // The line goes before the first line that starts after it; past every line it goes
-            // at the end.
+            // at the end. AddLineWithUndoRedo puts it there as it puts back a removed line, with
+            // its flag, its Persian line, its grid row and an AddLine undo entry.
+            UndoRedo NewLine = new UndoRedo();
+            NewLine.Text = "";
+            NewLine.TimeStart = NewSubStartTime;
+            NewLine.TimeEnd = EndTime;
             int i = JumpToCustomTime(NewSubStartTime, true);
             if (i < 0)
                 i = CurrentPersian.Lines.Count;
-            else if (CurrentPersian.Lines[i].StartMS <= NewLine.StartMS)
+            else if (CurrentPersian.Lines[i].StartMS <= StaticTools.ConvertStr2MS(NewSubStartTime))
                 i++;
-            this.CurrentSubtitle.AddLine(i, true, new TranslateOrCheck(false, false));
-            this.CurrentPersian.Lines.Insert(i, NewLine);
-            gridTexts.Rows.Insert(i, i + 1, NewLine.StartTime, NewLine.EndTime, NewLine.Text);
-            gridTexts.Rows[i].Cells[3].Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            UndoRedo ur = new UndoRedo();
-            ur.Actions = ActionType.AddLine;
-            ur.LineNum = i;
-            CurrentPersian.clsUndoRedo.AddAction(ur, true);
-            for (int j = i; j < gridTexts.Rows.Count; j++)
-                gridTexts.Rows[j].Cells[0].Value = (j + 1);
+            NewLine.LineNum = i;
+            AddLineWithUndoRedo(true, true, NewLine);
             // Unchecking runs the start handler, which clears the start mark.
             cmdSubNewLineStart.Checked = false;
-            this.ShowSubtitlesStatus(false);
-            SelectRowOfGridText(i);
         }
 
         /// <summary>
@@ -156,9 +148,17 @@ namespace GardaVio
         {
             if (CurrentPersian == null)
                 return;
+            ShowToolOnCurrentSubtitle(() => new frmTiming(this));
+        }
+
+        /// <summary>
+        /// Saves the project and the Persian file, then shows the tool made on them, modal.
+        /// </summary>
+        private void ShowToolOnCurrentSubtitle(Func<Form> tool)
+        {
             CurrentProject.SaveProject();
             CurrentProject.SavePersianSubtitle(CurrentSubtitle.Name, CurrentPersian);
-            new frmTiming(this).ShowDialog(this);
+            tool().ShowDialog(this);
             // Under Mono a dialog that disposes itself leaves its owner disabled.
             Enabled = true;
         }
@@ -439,11 +439,7 @@ namespace GardaVio
             // frmSyncSubs reads both subtitles in its constructor.
             if (CurrentPersian == null || CurrentEnglish == null)
                 return;
-            CurrentProject.SaveProject();
-            CurrentProject.SavePersianSubtitle(CurrentSubtitle.Name, CurrentPersian);
-            new frmSyncSubs(this).ShowDialog(this);
-            // Under Mono a dialog that disposes itself leaves its owner disabled.
-            Enabled = true;
+            ShowToolOnCurrentSubtitle(() => new frmSyncSubs(this));
         }
 
         private void itmTransferSubtitle_Click(object sender, EventArgs e)
@@ -451,11 +447,7 @@ namespace GardaVio
             // frmTransferSub reads both subtitles in its constructor.
             if (CurrentPersian == null || CurrentEnglish == null)
                 return;
-            CurrentProject.SaveProject();
-            CurrentProject.SavePersianSubtitle(CurrentSubtitle.Name, CurrentPersian);
-            new frmTransferSub(this).ShowDialog(this);
-            // Under Mono a dialog that disposes itself leaves its owner disabled.
-            Enabled = true;
+            ShowToolOnCurrentSubtitle(() => new frmTransferSub(this));
         }
 
         private void itmTransportSubtitleSavedWords_Click(object sender, EventArgs e)
