@@ -261,6 +261,17 @@ namespace GardaVio
             return path;
         }
 
+        /// <summary>
+        /// Opens a file in its own program: under Mono through the desktop opener xdg-open.
+        /// </summary>
+        public static void OpenFileInItsProgram(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + path.Replace('\\', Path.DirectorySeparatorChar) + "\"");
+            else
+                System.Diagnostics.Process.Start(path);
+        }
+
         public static Encoding GetEncoding(ENCOD en)
         {
             Encoding enc2;

@@ -467,7 +467,7 @@ namespace GardaVio
             string st = StaticTools.GetProjectFolderPath() + CurrentProject.Name + "\\" + CurrentProject.GetSubtitleByName(prevname).EnglishName;
             if (System.IO.File.Exists(st))
             {
-                System.Diagnostics.Process.Start(st);
+                StaticTools.OpenFileInItsProgram(st);
             }
         }
 

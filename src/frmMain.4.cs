@@ -1288,7 +1288,7 @@ namespace GardaVio
             {
                 CurrSubLine++;
                 // Limited to the last English line.
-                if (CurrSubLine > CurrentEnglish.Lines.Count)
+                if (CurrentEnglish != null && CurrSubLine > CurrentEnglish.Lines.Count)
                     CurrSubLine = CurrentEnglish.Lines.Count;
             }
 

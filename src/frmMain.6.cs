@@ -1081,7 +1081,7 @@ namespace GardaVio
             string st = StaticTools.GetProjectFolderPath() + CurrentProject.Name + "\\" + CurrentProject.GetSubtitleByName(prevname).PersianName;
             if (System.IO.File.Exists(st))
             {
-                System.Diagnostics.Process.Start(st);
+                StaticTools.OpenFileInItsProgram(st);
             }
         }
         /// <summary>

@@ -214,7 +214,7 @@ namespace GardaVio
                         SW.WriteLine(ReportDetails[i]);
                     }
                     SW.Close();
-                    Process.Start(sfD.FileName);
+                    StaticTools.OpenFileInItsProgram(sfD.FileName);
                 }
             }
             MessageBox.Show("عملیات انتقال با موفقیت به پایان رسید.");

@@ -1,10 +1,8 @@
 // Stand-in for Microsoft.DirectX.AudioVideoPlayback (Managed DirectX, a video renderer that
 // cannot run here). It keeps only the members GardaVio calls: the length of the movie is read
-// from the AVI main header, the position runs with the clock while playing, nothing is drawn.
+// by TagLibSharp, the position runs with the clock while playing, nothing is drawn.
 using System;
 using System.Diagnostics;
-using System.IO;
-using System.Text;
 using System.Windows.Forms;
 
 namespace Microsoft.DirectX.AudioVideoPlayback
@@ -48,21 +46,11 @@ namespace Microsoft.DirectX.AudioVideoPlayback
             }
         }
 
-        /// <summary>Reads the length from the AVI main header ('avih'): microseconds per frame times total frames.</summary>
+        /// <summary>Reads the length of the movie; a file TagLib cannot read throws, as the renderer would.</summary>
         public void Open(string fileName)
         {
-            byte[] head = new byte[64 * 1024];
-            int read;
-            using (FileStream fs = File.OpenRead(fileName))
-                read = fs.Read(head, 0, head.Length);
-            if (read < 12 || Encoding.ASCII.GetString(head, 0, 4) != "RIFF" || Encoding.ASCII.GetString(head, 8, 4) != "AVI ")
-                throw new InvalidDataException("Not an AVI file: " + fileName);
-            int at = Encoding.ASCII.GetString(head, 0, read).IndexOf("avih", StringComparison.Ordinal);
-            if (at < 0 || at + 28 > read)
-                throw new InvalidDataException("No AVI main header: " + fileName);
-            uint microSecPerFrame = BitConverter.ToUInt32(head, at + 8);
-            uint totalFrames = BitConverter.ToUInt32(head, at + 24);
-            Duration = microSecPerFrame * (double)totalFrames / 1000000d;
+            using (TagLib.File file = TagLib.File.Create(fileName))
+                Duration = file.Properties.Duration.TotalSeconds;
             State = StateFlags.Stopped;
             startPosition = 0;
             clock.Reset();

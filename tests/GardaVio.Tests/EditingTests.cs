@@ -176,13 +176,7 @@ namespace GardaVio.Tests
         [Fact]
         public void F7AndF8AddALineWhereItsTimeFalls()
         {
-            string avi = Path.Combine(TestEnv.Home, "movie.avi");
-            byte[] head = new byte[12 + 8 + 56];
-            Encoding.ASCII.GetBytes("RIFF").CopyTo(head, 0);
-            Encoding.ASCII.GetBytes("AVI avih").CopyTo(head, 8);
-            BitConverter.GetBytes(40000).CopyTo(head, 20);
-            BitConverter.GetBytes(2500).CopyTo(head, 36);
-            File.WriteAllBytes(avi, head);
+            string avi = TestEnv.WriteAvi("movie.avi", 40000, 2500);
             frmMain frm = Open("newline", avi, "one", "two");
             frm.VPlayer.CurrentPosition = 2.9;
             Key(frm, "frmMain_KeyDown", Keys.F7);

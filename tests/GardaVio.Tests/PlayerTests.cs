@@ -14,27 +14,12 @@ namespace GardaVio.Tests
     {
         private static int projects;
 
-        /// <summary>Writes an AVI main header only: microseconds per frame and the frame count.</summary>
-        private static string WriteAvi(string name, int microSecPerFrame, int frames)
-        {
-            byte[] avih = new byte[56];
-            BitConverter.GetBytes(microSecPerFrame).CopyTo(avih, 0);
-            BitConverter.GetBytes(frames).CopyTo(avih, 16);
-            MemoryStream ms = new MemoryStream();
-            BinaryWriter w = new BinaryWriter(ms);
-            w.Write(Encoding.ASCII.GetBytes("RIFF")); w.Write(4 + 12 + 8 + 56);
-            w.Write(Encoding.ASCII.GetBytes("AVI LIST")); w.Write(4 + 8 + 56);
-            w.Write(Encoding.ASCII.GetBytes("hdrlavih")); w.Write(56); w.Write(avih);
-            string path = Path.Combine(TestEnv.Home, name);
-            File.WriteAllBytes(path, ms.ToArray());
-            return path;
-        }
-
         /// <summary>
         /// A new project with one new subtitle (cues at 1, 2, 3 s) and a 10 s movie, loaded the way
-        /// CreateNewSubtitle and itmNewSubtitle_Click load it, minus the file dialogs.
+        /// CreateNewSubtitle and itmNewSubtitle_Click load it, minus the file dialogs; without an
+        /// English file when english is false.
         /// </summary>
-        private static frmMain OpenWithMovie()
+        private static frmMain OpenWithMovie(bool english = true)
         {
             frmMain frm = new frmMain();
             frm.Show();
@@ -48,11 +33,12 @@ namespace GardaVio.Tests
             Subtitle sub = new Subtitle();
             sub.Name = "s";
             sub.PersianName = "s_Persian.srt";
-            sub.EnglishName = "s_English.srt";
+            sub.EnglishName = english ? "s_English.srt" : "";
             string folder = Path.Combine(TestEnv.Home, "ZennoRia_Assistant", "Project", proj) + "/";
             File.Copy(TestEnv.WriteSrt("per.srt", enc, "سلام", "دوست", "خداحافظ"), folder + sub.PersianName, true);
-            File.Copy(TestEnv.WriteSrt("eng.srt", enc, "<i>Hello!</i>", "My car", "Goodbye"), folder + sub.EnglishName, true);
-            sub.MoviePath = WriteAvi("movie.avi", 40000, 250);
+            if (english)
+                File.Copy(TestEnv.WriteSrt("eng.srt", enc, "<i>Hello!</i>", "My car", "Goodbye"), folder + sub.EnglishName, true);
+            sub.MoviePath = TestEnv.WriteAvi("movie.avi", 40000, 250);
             frm.CurrentProject.AddNewSubtitle(sub);
             frm.LoadCurrentSubtitle();
             frm.ShowSubtitlesStatus(true);
@@ -93,7 +79,7 @@ namespace GardaVio.Tests
                 Thread.Sleep(100);
                 Assert.Equal(stopped, frm.VPlayer.CurrentPosition);
 
-                Call(frm, "LoadMovie", WriteAvi("movie2.avi", 40000, 500));
+                Call(frm, "LoadMovie", TestEnv.WriteMp4("movie.mp4", 600, 12000));
                 Assert.Equal("00:00:20,000", Get<Label>(frm, "lblDuration").Text);
                 Assert.Equal(20000, Get<ProgressBar>(frm, "progressTime").Maximum);
             }
@@ -171,6 +157,12 @@ namespace GardaVio.Tests
                 Call(frm, "cmdPreT_Click", frm, EventArgs.Empty);
                 Assert.Equal("My car", Shown(frm));
                 Assert.Equal("00:00:02,500", Get<Label>(frm, "lblCurrent").Text);
+            }
+            using (frmMain frm = OpenWithMovie(false))
+            {
+                Call(frm, "frmMain_KeyDown", frm, new KeyEventArgs(Keys.F6));
+                Call(frm, "frmMain_KeyDown", frm, new KeyEventArgs(Keys.F6));
+                Assert.Equal(1.0, frm.VPlayer.CurrentPosition, 1);
             }
         }
 

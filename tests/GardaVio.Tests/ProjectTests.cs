@@ -260,6 +260,33 @@ namespace GardaVio.Tests
             }
         }
 
+        [Fact]
+        public void PersianFileOfTheSelectedRowGoesToTheDesktopOpener()
+        {
+            string bin = Path.Combine(TestEnv.Home, "bin");
+            string log = Path.Combine(TestEnv.Home, "opened.txt");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(bin + "/xdg-open", "#!/bin/sh\necho \"$1\" > " + log + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + bin + "/xdg-open").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                using (frmMain m = MainWith("Opener", "A", "B"))
+                {
+                    Grid(m).CurrentCell = Grid(m).Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "A").Cells[0];
+                    Call(m, "mnuOpenSubFile_Click", null, EventArgs.Empty);
+                    for (int i = 0; i < 50 && !File.Exists(log); i++)
+                        System.Threading.Thread.Sleep(100);
+                    Assert.Equal(Folder + "Opener/A_Persian.srt", File.ReadAllText(log).Trim());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
         [Theory]
         [InlineData(1, "9/100", "10/40")]
         [InlineData(2, 0.09, 0.25)]
