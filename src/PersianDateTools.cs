@@ -66,16 +66,15 @@ namespace GardaVio
 			{
 				if (num2 - num > 1)
 				{
+					// Each whole year between the two dates adds its own length.
 					while (num < num2 - 1)
 					{
 						num3 += 365L;
-						if (DateTime.IsLeapYear(num))
+						if (DateTime.IsLeapYear(num + 1))
 						{
 							num3 += 1L;
-							dt1 = dt1.AddDays(1.0);
 						}
 						num++;
-						dt1 = dt1.AddYears(1);
 					}
 				}
 				num3 += (long)(365 - persianCalendar.AddDays(dt1, 0).DayOfYear);
@@ -90,16 +89,15 @@ namespace GardaVio
 			{
 				if (num - num2 > 1)
 				{
+					// Each whole year between the two dates adds its own length.
 					while (num2 < num - 1)
 					{
 						num3 += 365L;
-						if (DateTime.IsLeapYear(num2))
+						if (DateTime.IsLeapYear(num2 + 1))
 						{
 							num3 += 1L;
-							dt2 = dt2.AddDays(1.0);
 						}
 						num2++;
-						dt2 = dt2.AddYears(1);
 					}
 				}
 				num3 += (long)(365 - persianCalendar.AddDays(dt2, 0).DayOfYear);

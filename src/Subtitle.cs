@@ -319,9 +319,8 @@ namespace GardaVio
                             SubtitleLine TempSubtitleLine = new SubtitleLine();
                             TempSubtitleLine.LineNumber = number++;
                             temp = timing.IndexOf(FoundSep);
-                            // temp-1 also drops the character just before the separator, usually
-                            // the space in "00:01 --> 00:02".
-                            TempSubtitleLine.StartTime = timing.Substring(0,temp-1).Trim();
+                            // Everything before the separator, trimmed of the space in "00:01 --> 00:02".
+                            TempSubtitleLine.StartTime = timing.Substring(0,temp).Trim();
                             TempSubtitleLine.EndTime = timing.Substring(temp + FoundSep.Length, timing.Length - temp - FoundSep.Length).Trim();
                             Convert = "";
                             b = false;
@@ -435,8 +434,9 @@ namespace GardaVio
             TranslateOrCheck[] temp = new TranslateOrCheck[this.Lines.Length + 1];
 
 
-            // before inserts at index; otherwise toc goes at index+1, after the existing line.
-            if (before)
+            // before inserts at index; otherwise toc goes at index+1, after the existing line. The
+            // first line of an empty array goes in at 0 either way.
+            if (before || this.Lines.Length == 0)
             {
                 for (int i = 0; i < index; i++)
                     temp[i] = this.Lines[i];

@@ -40,13 +40,14 @@ namespace GardaVio
         private void frmMain_Load(object sender, EventArgs e)
         {
             // A second instance is detected by looking for another running process with the same
-            // product name. Application.Exit does not stop the rest of this handler, so the
-            // settings are still loaded.
+            // product name. Application.Exit does not stop the rest of this handler, so it returns
+            // before the settings are loaded.
             System.Diagnostics.Process[] currentProcess = System.Diagnostics.Process.GetProcessesByName(System.Windows.Forms.Application.ProductName);
             if (currentProcess.Length > 1)
             {
                 MessageBox.Show("نسخه ی دیگری از نرم افزار در حال اجراست");
                 Application.Exit();
+                return;
             }
 
             LoadUISettings();
@@ -70,139 +71,147 @@ namespace GardaVio
                 return;
             }
 
-            // Settings.txt is read positionally, one value per line, in exactly the order
-            // SaveUISettings writes them: grid column widths, volume, project name, two fonts,
-            // four title texts, translator name, site name, row-select action, subtitle-on-movie
-            // choice. Adding or reordering a setting in one method without the other shifts every
-            // later line onto the wrong field.
-            for (int i = 0; i < gridProject.Columns.Count; i++)
+            // The reader is closed however the reading ends, a malformed line included.
+            try
             {
-                // There is one width line per column, so the column count must match the count at
-                // save time; a missing line yields null and int.Parse throws.
-                str = sr.ReadLine();
-                gridProject.Columns[i].Width = int.Parse(str);
-            }
-            for (int i = 0; i < gridTexts.Columns.Count; i++)
-            {
-                str = sr.ReadLine();
-                gridTexts.Columns[i].Width = int.Parse(str);
-            }
-
-            str = sr.ReadLine();
-            Volume.Value = int.Parse(str);
-            lblVolume.Text = Volume.Value.ToString();
-
-            str = sr.ReadLine();
-            if (str != "!EXIST" && System.IO.File.Exists(StaticTools.GetProjectFolderPath() + str + ".MBTAP") )
-            {
-                CurrentProject = new Project();
-                if(CurrentProject.LoadProject(StaticTools.GetProjectFolderPath() + str + ".MBTAP") )
+                // Settings.txt is read positionally, one value per line, in exactly the order
+                // SaveUISettings writes them: grid column widths, volume, project name, two fonts,
+                // four title texts, translator name, site name, row-select action, subtitle-on-movie
+                // choice. Adding or reordering a setting in one method without the other shifts every
+                // later line onto the wrong field.
+                for (int i = 0; i < gridProject.Columns.Count; i++)
                 {
-                    if (LoadCurrentSubtitle())
-                        ShowSubtitlesStatus(true);
+                    // There is one width line per column, so the column count must match the count at
+                    // save time; a missing line yields null and int.Parse throws.
+                    str = sr.ReadLine();
+                    gridProject.Columns[i].Width = int.Parse(str);
+                }
+                for (int i = 0; i < gridTexts.Columns.Count; i++)
+                {
+                    str = sr.ReadLine();
+                    gridTexts.Columns[i].Width = int.Parse(str);
+                }
+
+                str = sr.ReadLine();
+                Volume.Value = int.Parse(str);
+                lblVolume.Text = Volume.Value.ToString();
+
+                str = sr.ReadLine();
+                if (str != "!EXIST" && System.IO.File.Exists(StaticTools.GetProjectFolderPath() + str + ".MBTAP") )
+                {
+                    CurrentProject = new Project();
+                    if(CurrentProject.LoadProject(StaticTools.GetProjectFolderPath() + str + ".MBTAP") )
+                    {
+                        if (LoadCurrentSubtitle())
+                            ShowSubtitlesStatus(true);
+                        else
+                        {
+                            CurrentSubtitle = null;
+                            ShowSubtitlesStatus(false);
+                        }
+                    }
+                    else
+                        CurrentProject = null;
+                }
+
+                str = sr.ReadLine();
+                string[] strFontGrid = str.Split(new string[] { "##|##" }, StringSplitOptions.RemoveEmptyEntries);
+                System.Drawing.Font NewFont;
+                // The grid font line is "name##|##size##|##bold". Index 2 must exist, so a line saved
+                // without the bold flag throws here.
+                if(strFontGrid[2] == "True")
+                    NewFont = new Font(strFontGrid[0], float.Parse(strFontGrid[1]), FontStyle.Bold);
+                else
+                    NewFont = new Font(strFontGrid[0], float.Parse(strFontGrid[1]));
+
+                txtSubtitle.Font = NewFont;
+
+                str = sr.ReadLine();
+                string[] strFont = str.Split(new string[] { "##|##" }, StringSplitOptions.RemoveEmptyEntries);
+                // The text box font line carries only name and size; its style is never restored.
+                NewFont = new Font(strFont[0], float.Parse(strFont[1]));
+                txtText.Font = NewFont;
+                // The font clears the styles of the line the project load has shown, so it is shown
+                // again.
+                if (gridTexts.CurrentRow != null)
+                    ShowSubtitleInRichTextBox(gridTexts[3, gridTexts.CurrentRow.Index].Value.ToString());
+
+                str = sr.ReadLine();
+                // Titles may span several lines, so they are stored with line breaks replaced and
+                // converted back here. "!EXIST" marks a title that was never set and becomes an empty
+                // string.
+                itmBeginSiteTitle.Tag = new string(StaticTools.ReplaceSharpWithEndLine(str).ToCharArray());
+                if (itmBeginSiteTitle.Tag.ToString() == "!EXIST")
+                {
+                    itmBeginSiteTitle.Tag = "";
+                }
+
+                str = sr.ReadLine();
+                itmEndSiteTitle.Tag = new string(StaticTools.ReplaceSharpWithEndLine(str).ToCharArray());
+                if (itmEndSiteTitle.Tag.ToString() == "!EXIST")
+                {
+                    itmEndSiteTitle.Tag = "";
+                }
+
+                str = sr.ReadLine();
+                itmBeginTransTitle.Tag = new string(StaticTools.ReplaceSharpWithEndLine(str).ToCharArray());
+                if (itmBeginTransTitle.Tag.ToString() == "!EXIST")
+                {
+                    itmBeginTransTitle.Tag = "";
+                }
+
+                str = sr.ReadLine();
+                itmEndTransTitle.Tag = new string(StaticTools.ReplaceSharpWithEndLine(str).ToCharArray());
+                if (itmEndTransTitle.Tag.ToString() == "!EXIST")
+                {
+                    itmEndTransTitle.Tag = "";
+                }
+
+                strTranslatorName = sr.ReadLine();
+                strSiteName = sr.ReadLine();
+
+                // The last two settings are read only if present, so an older file that ends after the
+                // site name still loads. In that case RowSelectAction and CurrShowSub keep whatever
+                // values they already had.
+                if (sr.EndOfStream == false)
+                {
+                    str = sr.ReadLine();
+
+                    int testInt = 0;
+                    if (Int32.TryParse(str, out testInt))
+                    {
+                        this.RowSelectAction = int.Parse(str);
+                    }
                     else
                     {
-                        CurrentSubtitle = null;
-                        ShowSubtitlesStatus(false);
+                        this.RowSelectAction = 0;
+                    }
+                }
+
+                if (sr.EndOfStream == false)
+                {
+                    str = sr.ReadLine();
+
+                    int testInt = 0;
+                    if (Int32.TryParse(str, out testInt))
+                    {
+                        // 0 maps to English and any other number to Persian, matching the (int) cast
+                        // written by SaveUISettings.
+                        if(testInt == 0)
+                            CurrShowSub = SubOnMovie.ShowEnglish;
+                        else
+                            CurrShowSub = SubOnMovie.ShowPersian;
+                    }
+                    else
+                    {
+                        CurrShowSub = SubOnMovie.ShowEnglish;
                     }
                 }
             }
-
-            str = sr.ReadLine();
-            string[] strFontGrid = str.Split(new string[] { "##|##" }, StringSplitOptions.RemoveEmptyEntries);
-            System.Drawing.Font NewFont;
-            // The grid font line is "name##|##size##|##bold". Index 2 must exist, so a line saved
-            // without the bold flag throws here.
-            if(strFontGrid[2] == "True")
-                NewFont = new Font(strFontGrid[0], float.Parse(strFontGrid[1]), FontStyle.Bold);
-            else
-                NewFont = new Font(strFontGrid[0], float.Parse(strFontGrid[1]));
-
-            txtSubtitle.Font = NewFont;
-
-            str = sr.ReadLine();
-            string[] strFont = str.Split(new string[] { "##|##" }, StringSplitOptions.RemoveEmptyEntries);
-            // The text box font line carries only name and size; its style is never restored.
-            NewFont = new Font(strFont[0], float.Parse(strFont[1]));
-            txtText.Font = NewFont;
-            // The font clears the styles of the line the project load has shown, so it is shown
-            // again.
-            if (gridTexts.CurrentRow != null)
-                ShowSubtitleInRichTextBox(gridTexts[3, gridTexts.CurrentRow.Index].Value.ToString());
-
-            str = sr.ReadLine();
-            // Titles may span several lines, so they are stored with line breaks replaced and
-            // converted back here. "!EXIST" marks a title that was never set and becomes an empty
-            // string.
-            itmBeginSiteTitle.Tag = new string(StaticTools.ReplaceSharpWithEndLine(str).ToCharArray());
-            if (itmBeginSiteTitle.Tag.ToString() == "!EXIST")
+            finally
             {
-                itmBeginSiteTitle.Tag = "";
+                sr.Close();
             }
-
-            str = sr.ReadLine();
-            itmEndSiteTitle.Tag = new string(StaticTools.ReplaceSharpWithEndLine(str).ToCharArray());
-            if (itmEndSiteTitle.Tag.ToString() == "!EXIST")
-            {
-                itmEndSiteTitle.Tag = "";
-            }
-
-            str = sr.ReadLine();
-            itmBeginTransTitle.Tag = new string(StaticTools.ReplaceSharpWithEndLine(str).ToCharArray());
-            if (itmBeginTransTitle.Tag.ToString() == "!EXIST")
-            {
-                itmBeginTransTitle.Tag = "";
-            }
-
-            str = sr.ReadLine();
-            itmEndTransTitle.Tag = new string(StaticTools.ReplaceSharpWithEndLine(str).ToCharArray());
-            if (itmEndTransTitle.Tag.ToString() == "!EXIST")
-            {
-                itmEndTransTitle.Tag = "";
-            }
-
-            strTranslatorName = sr.ReadLine();
-            strSiteName = sr.ReadLine();
-
-            // The last two settings are read only if present, so an older file that ends after the
-            // site name still loads. In that case RowSelectAction and CurrShowSub keep whatever
-            // values they already had.
-            if (sr.EndOfStream == false)
-            {
-                str = sr.ReadLine();
-
-                int testInt = 0;
-                if (Int32.TryParse(str, out testInt))
-                {
-                    this.RowSelectAction = int.Parse(str);
-                }
-                else
-                {
-                    this.RowSelectAction = 0;
-                }
-            }
-
-            if (sr.EndOfStream == false)
-            {
-                str = sr.ReadLine();
-
-                int testInt = 0;
-                if (Int32.TryParse(str, out testInt))
-                {
-                    // 0 maps to English and any other number to Persian, matching the (int) cast
-                    // written by SaveUISettings.
-                    if(testInt == 0)
-                        CurrShowSub = SubOnMovie.ShowEnglish;
-                    else
-                        CurrShowSub = SubOnMovie.ShowPersian;
-                }
-                else
-                {
-                    CurrShowSub = SubOnMovie.ShowEnglish;
-                }
-            }
-            
-            sr.Close();
         }
 
         private void LoadDefaultValues()
@@ -333,6 +342,7 @@ namespace GardaVio
                 }
                 catch (Exception ex)
                 {
+                    VPlayer.Dispose();
                     VPlayer = new Microsoft.DirectX.AudioVideoPlayback.Video(MoviePath);
                     VPlayer.Open(MoviePath);
                 }
@@ -464,9 +474,14 @@ namespace GardaVio
             if (VPlayer == null)
                 return;
             lblVolume.Text = Volume.Value.ToString();
-            // Unlike StartPlayVideo, this call is not guarded, so a movie without audio throws
-            // when the slider is moved.
-            VPlayer.Audio.Volume = ((10 - Volume.Value) * -1000);
+            // As in StartPlayVideo, a movie without audio throws here, and that is ignored.
+            try
+            {
+                VPlayer.Audio.Volume = ((10 - Volume.Value) * -1000);
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void tmUpdateTime_Tick(object sender, EventArgs e)
@@ -612,6 +627,13 @@ namespace GardaVio
             CurrentEnglish = null;
             txtText.Text = "";
             txtSubtitle.Text = "";
+            // The old project's movie is paused and released, as when a subtitle has no movie.
+            if (VPlayer != null)
+            {
+                if (VPlayer.State == StateFlags.Running)
+                    PausePlayVideo();
+                VPlayer.Dispose();
+            }
             VPlayer = null;
             return true;
         }
@@ -639,8 +661,7 @@ namespace GardaVio
             if (file.ShowDialog() == DialogResult.OK)
             {
                 // Both files are validated with code page 1256 (Arabic/Persian Windows encoding).
-                // A failed check aborts creation, even though a copied Persian file may already be
-                // in the folder.
+                // A failed check aborts creation.
                 if (!StaticTools.CheckSubtitleValidated(file.FileName, Encoding.GetEncoding(1256)))
                     return false;
                 
@@ -661,8 +682,12 @@ namespace GardaVio
             file.FileName = "";
             if (file.ShowDialog() == DialogResult.OK)
             {
+                // The Persian file made above is removed with it, so the name can be used again.
                 if (!StaticTools.CheckSubtitleValidated(file.FileName, Encoding.GetEncoding(1256)))
+                {
+                    System.IO.File.Delete(StaticTools.GetProjectFolderPath() + CurrentProject.Name + "\\" + NewSub.PersianName);
                     return false;
+                }
                 NewSub.EnglishName = NewSub.Name + "_English.srt";
                 System.IO.File.Copy(file.FileName, StaticTools.GetProjectFolderPath() + CurrentProject.Name + "\\" + NewSub.EnglishName);
                 SubtitleFile EngSF = NewSub.GetEnglish(CurrentProject.Name);
@@ -733,7 +758,8 @@ namespace GardaVio
                     VPlayer.Owner = null;
                     VPlayer.Dispose();
                     VPlayer = null;
-                    pPlayer.CreateGraphics().Clear(pPlayer.BackColor);
+                    using (Graphics g = pPlayer.CreateGraphics())
+                        g.Clear(pPlayer.BackColor);
                     pPlayer.Refresh();
 
                     this.progressTime.Value = 0;
@@ -865,10 +891,11 @@ namespace GardaVio
             if (e.ColumnIndex == -1)
             {
                 string newSub = gridProject[0, e.RowIndex].Value.ToString();
-                if (newSub == CurrentSubtitle.Name)
+                if (CurrentSubtitle != null && newSub == CurrentSubtitle.Name)
                     return;
                 CurrentProject.SaveProject();
-                this.CurrentProject.SavePersianSubtitle(CurrentSubtitle.Name, CurrentPersian);
+                if (CurrentSubtitle != null)
+                    this.CurrentProject.SavePersianSubtitle(CurrentSubtitle.Name, CurrentPersian);
                 CurrentProject.SetDefaultSub(newSub);
                 LoadCurrentSubtitle();
                 ShowSubtitlesStatus(true);

@@ -69,10 +69,10 @@ namespace GardaVio
             string strTag = "";
             bool EndTag = false;
             
-            // Each pass finds the first "<" and the first ">" in what is left, then removes that
-            // whole tag, so every position recorded below is an offset into the text with all
-            // earlier tags already removed. The loop stops when no "<" or no ">" is left. Unknown
-            // tags are removed too, but they add no style.
+            // Each pass finds the first "<" and the first ">" after it in what is left, then
+            // removes that whole tag, so every position recorded below is an offset into the text
+            // with all earlier tags already removed. The loop stops when no "<" or no ">" after it
+            // is left. Unknown tags are removed too, but they add no style.
             while(true)
             {
                 #region GET BETWEEN <>
@@ -82,7 +82,7 @@ namespace GardaVio
                     break;
 
                 // Get (End Of) Tag
-                nEndTag = strEnc.IndexOf(">");
+                nEndTag = strEnc.IndexOf(">", nStartTag);
                 if (nEndTag < 0)
                     break;
 
@@ -138,10 +138,10 @@ namespace GardaVio
                     {
                         // Skip ahead to the first hex digit after "#", a quote or "=". The checks
                         // are tried in that order, so "#" wins when it is present.
-                        while (i < nEndTag && (strHex.IndexOf(strTag[i].ToString().ToUpper()) < 0))
+                        while (i < strTag.Length && (strHex.IndexOf(strTag[i].ToString().ToUpper()) < 0))
                             i++;
 
-                        if (i < nEndTag)
+                        if (i < strTag.Length)
                         {
                             try
                             {
@@ -312,12 +312,14 @@ namespace GardaVio
             string[] strRows;
             string strTempNormal = "", strTempReverse = "";
             
-            // Empty entries are dropped. Row j is then matched with edit-box line j by
-            // GetFirstCharIndexFromLine(j).
-            strRows = strInp.Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
+            // Row j is matched with edit-box line j by GetFirstCharIndexFromLine(j); empty rows
+            // are skipped, so they give no output row but keep the count of lines.
+            strRows = strInp.Split(new string[] { "\n" }, StringSplitOptions.None);
             
             for (int j = 0; j < strRows.Length; j++)
             {
+                if (strRows[j].Length == 0)
+                    continue;
                 strTempReverse = "";
                 strTempReverse = ConvertToLTRString(strRows[j]);
                 // The style of a whole row is taken from the row's first character only.
@@ -1035,7 +1037,8 @@ namespace GardaVio
             }
 
             msg = gridProject[0, gridProject.CurrentRow.Index].Value.ToString();
-            new frmSubtitleProperties(CurrentProject, CurrentProject.GetSubtitleByName(msg)).ShowDialog(this);
+            using (frmSubtitleProperties frm = new frmSubtitleProperties(CurrentProject, CurrentProject.GetSubtitleByName(msg)))
+                frm.ShowDialog(this);
             CurrentProject.SaveProject();
 
             LoadCurrentSubtitle();

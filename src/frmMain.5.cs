@@ -44,9 +44,11 @@ namespace GardaVio
                         temp += data + "\r\n";
                         data = sr.ReadLine();
                     }
+                    sr.Close();
                 }
                 else
                 {
+                    sr.Close();
                     System.Windows.Forms.MessageBox.Show("ساختار زیرنویس موردنظر صحیح نمی باشد");
                     return;
                 }
@@ -59,12 +61,23 @@ namespace GardaVio
                     System.Windows.Forms.MessageBox.Show("فایل زیرنویس فارسی موردنظر در کنار پروژه قرار ندارد");
                     return;
                 }
+                if (NewSub.EnglishName != "" && !System.IO.File.Exists(fileSubPath + "\\" + NewSub.EnglishName))
+                {
+                    System.Windows.Forms.MessageBox.Show("فایل زیرنویس انگلیسی موردنظر در کنار پروژه قرار ندارد");
+                    return;
+                }
+                // File.Copy below does not overwrite, so a new subtitle whose file name is already
+                // taken in the project folder is refused here, before the project takes it.
+                string projectPath = GardaVio.StaticTools.GetProjectFolderPath() + this.CurrentProject.Name + "\\";
+                if (this.CurrentProject.GetSubtitleByName(NewSub.Name) == null && (System.IO.File.Exists(projectPath + NewSub.PersianName) || (NewSub.EnglishName != "" && System.IO.File.Exists(projectPath + NewSub.EnglishName))))
+                {
+                    System.Windows.Forms.MessageBox.Show("فایلی همنام با فایل های این زیرنویس در پوشه پروژه وجود دارد");
+                    return;
+                }
                 // The project gets the first say, and nothing is copied when it refuses the
-                // subtitle. The Persian file was already checked above, so its copy source exists.
+                // subtitle. Both copy sources were checked above.
                 if (!this.CurrentProject.AddNewSubtitle(NewSub))
                     return;
-                // File.Copy without overwrite throws if a file of the same name is already in the
-                // project folder.
                 System.IO.File.Copy(fileSubPath + "\\" + NewSub.PersianName, GardaVio.StaticTools.GetProjectFolderPath() + this.CurrentProject.Name + "\\" + NewSub.PersianName);
                 // An empty English name means only a Persian file belongs to this subtitle, so
                 // there is nothing more to copy.
@@ -215,13 +228,14 @@ namespace GardaVio
                 {
                     e.Handled = true;
                     // Clipboard access can throw while another process holds the clipboard. The
-                    // cut still removes the text even if copying failed.
+                    // text is then left in place, so nothing is lost.
                     try
                     {
                         System.Windows.Forms.Clipboard.SetText(this.txtText.SelectedText);
                     }
                     catch (System.Exception)
                     {
+                        return;
                     }
                     this.txtText.SelectedText = "";
                     this.btnCut_Click(sender, new System.EventArgs());
@@ -364,11 +378,12 @@ namespace GardaVio
             {
                 word = word.Substring(0, i) + (i < word.Length - 1 ? word.Substring(i + 1, word.Length - i - 1) : "");
                 // Removing the last character leaves i past the end. It is pulled back to the new
-                // last character, so for "moved" the check looks at the 'e'.
+                // last character, so for "moved" the check looks at the 'e'; "s" alone leaves no
+                // character to check.
                 if (i >= word.Length)
                     i = word.Length - 1;
                 string nolimitChar = "e,e";
-                if (nolimitChar.IndexOf(word[i]) >= 0)
+                if (i >= 0 && nolimitChar.IndexOf(word[i]) >= 0)
                     word = word.Substring(0, i) + (i < word.Length - 1 ? word.Substring(i + 1, word.Length - i - 1) : "");
             }
             return word;
@@ -441,6 +456,9 @@ namespace GardaVio
             this.CurrentPersian.Lines[this.gridTexts.CurrentRow.Index].Text = this.gridTexts[3, this.gridTexts.CurrentRow.Index].Value.ToString();
             if (this.CurrentSubtitle.LastNum >= this.CurrentSubtitle.LineCount)
                 this.CurrentSubtitle.LastNum = this.CurrentSubtitle.LineCount - 1;
+            // A negative LastNum is treated as 0, as in the forward move.
+            if (this.CurrentSubtitle.LastNum < 0)
+                this.CurrentSubtitle.LastNum = 0;
             switch (translate)
             {
                 case Boolean3.False:

@@ -402,9 +402,10 @@ namespace GardaVio
 
         private void AddLineWithUndoRedo(bool bef,bool Undo,UndoRedo Recover)
         {
-            if (gridTexts.CurrentRow == null)
+            // A removed line is put back even when the grid has no row left to be current.
+            if (gridTexts.CurrentRow == null && Recover == null)
                 return;
-            int i = gridTexts.CurrentRow.Index;
+            int i = Recover != null ? Recover.LineNum : gridTexts.CurrentRow.Index;
             TranslateOrCheck Translated = new TranslateOrCheck(false, false);
             //یک خط جدید یا دو خط جدید به زیرنویس اضافه شده است
             List<SubtitleLine> tmpsub = new List<SubtitleLine>() ;
@@ -1017,7 +1018,8 @@ namespace GardaVio
                 return;
             UndoRedo ur = new UndoRedo();
             string ct = "";
-            if (CurrentPersian.clsUndoRedo.GetActionList().Count > 0)
+            // With no current row (the only line removed) there is no typed text to keep.
+            if (CurrentPersian.clsUndoRedo.GetActionList().Count > 0 && gridTexts.CurrentRow != null)
             {
                 // The caret position is kept and put back because reading the box through the
                 // conversion can move it.
@@ -1090,11 +1092,11 @@ namespace GardaVio
         private void btnCut_Click(object sender, EventArgs e)
         {
             // Clipboard access can throw when another program holds the clipboard; the text is
-            // still removed from the box below. The conversion drops the selection, so it is put
-            // back first.
+            // then left in the box, so nothing is lost. The conversion drops the selection, so it
+            // is put back first.
             int start = txtText.SelectionStart, length = txtText.SelectionLength;
             try { System.Windows.Forms.Clipboard.SetText(this.ConvertNormal2Reverse(txtText.SelectedText)); }
-            catch (System.Exception) { }
+            catch (System.Exception) { return; }
 
             txtText.Select(start, length);
             txtText.SelectedText = "";

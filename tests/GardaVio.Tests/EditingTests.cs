@@ -127,23 +127,27 @@ namespace GardaVio.Tests
             frm.Close();
         }
 
-        [Fact]
-        public void UndoOfRemovingTheLastLineBringsBackItsFlags()
+        [Theory]
+        [InlineData("one", "two", "three")]
+        [InlineData("three")]
+        public void UndoOfRemovingTheLastLineBringsBackItsFlags(params string[] texts)
         {
-            frmMain frm = Open("undoremove", null, "one", "two", "three");
-            frm.CurrentSubtitle.Lines[2] = new TranslateOrCheck(true, true);
-            // What RemoveCurrLine records and does once its question is answered Yes.
-            UndoRedo ur = new UndoRedo { Actions = ActionType.RemoveLine, LineNum = 2, TimeStart = "00:00:03,000", TimeEnd = "00:00:03,800", Text = "three", Translate = true, Check = true };
+            int count = texts.Length, last = count - 1;
+            frmMain frm = Open("undoremove" + count, null, texts);
+            frm.CurrentSubtitle.Lines[last] = new TranslateOrCheck(true, true);
+            // What RemoveCurrLine records and does once its question is answered Yes; removing the
+            // only line leaves the grid with no current row.
+            UndoRedo ur = new UndoRedo { Actions = ActionType.RemoveLine, LineNum = last, TimeStart = "00:00:03,000", TimeEnd = "00:00:03,800", Text = "three", Translate = true, Check = true };
             frm.CurrentPersian.clsUndoRedo.AddAction(ur, true);
-            frm.CurrentSubtitle.RemoveLine(2);
-            frm.CurrentPersian.Lines.RemoveAt(2);
-            frm.gridTexts.Rows.RemoveAt(2);
+            frm.CurrentSubtitle.RemoveLine(last);
+            frm.CurrentPersian.Lines.RemoveAt(last);
+            frm.gridTexts.Rows.RemoveAt(last);
 
             Call(frm, "itmUndo_Click", frm, EventArgs.Empty);
-            Assert.Equal(3, frm.gridTexts.Rows.Count);
-            Assert.Equal("three", frm.CurrentPersian.Lines[2].Text);
-            Assert.Equal(3, frm.CurrentSubtitle.Lines.Length);
-            Assert.True(frm.CurrentSubtitle.Lines[2].Translate && frm.CurrentSubtitle.Lines[2].Check);
+            Assert.Equal(count, frm.gridTexts.Rows.Count);
+            Assert.Equal("three", frm.CurrentPersian.Lines[last].Text);
+            Assert.Equal(count, frm.CurrentSubtitle.Lines.Length);
+            Assert.True(frm.CurrentSubtitle.Lines[last].Translate && frm.CurrentSubtitle.Lines[last].Check);
             frm.Close();
         }
 
@@ -286,6 +290,7 @@ namespace GardaVio.Tests
         [InlineData("<b>سلام</b>")]
         [InlineData("<i><u>سلام</u></i>\r\n<font color=\"#ff0000\">دوست</font>")]
         [InlineData("<i>سلام</i>\r\n<u>دوست</u>")]
+        [InlineData("1 > 0\r\n<b>سلام</b>")]
         public void TagsComeBackFromTheEditBoxAsTheyWent(string text)
         {
             frmMain frm = Open("tags" + text.Length, null, text);
@@ -341,6 +346,25 @@ namespace GardaVio.Tests
             sub.RemoveLine(0);
             Assert.Equal(4, sub.LineCount);
             Assert.Equal(new[] { "00", "10", "01", "11" }, Array.ConvertAll(sub.Lines, l => (l.Translate ? "1" : "0") + (l.Check ? "1" : "0")));
+
+            Subtitle empty = new Subtitle();
+            Assert.True(empty.AddLine(0, false, new TranslateOrCheck(true, true)));
+            Assert.Equal(1, empty.LineCount);
+            Assert.True(empty.Lines[0].Check);
+        }
+
+        [Fact]
+        public void CtrlBackspaceCommitsTheLineAndStaysAtTheFirst()
+        {
+            frmMain frm = Open("back", null, "one", "two");
+            // The forward move takes a negative LastNum as the first line; so does the backward one.
+            frm.CurrentSubtitle.LastNum = -1;
+            frm.txtText.Text = "یک";
+            Key(frm, "txtText_KeyDown", Keys.Control | Keys.Back);
+            Assert.Equal("یک\r\n", frm.gridTexts[3, 0].Value);
+            Assert.True(frm.CurrentSubtitle.Lines[0].Translate);
+            Assert.Equal(0, frm.gridTexts.CurrentRow.Index);
+            frm.Close();
         }
     }
 }

@@ -86,6 +86,19 @@ namespace GardaVio.Tests
         }
 
         [Fact]
+        public void NewProjectStopsTheMovieOfTheOldOne()
+        {
+            using (frmMain frm = OpenWithMovie())
+            {
+                Call(frm, "cmdPlay_Click", frm, EventArgs.Empty);
+                Video old = frm.VPlayer;
+                Assert.True((bool)Call(frm, "CreateNewProject", "playerNew_" + DateTime.Now.Ticks));
+                Assert.NotEqual(StateFlags.Running, old.State);
+                Assert.Null(frm.VPlayer);
+            }
+        }
+
+        [Fact]
         public void ForwardBackwardAndBarClickSeekWithinTheMovie()
         {
             using (frmMain frm = OpenWithMovie())

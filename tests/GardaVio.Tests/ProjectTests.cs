@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -52,6 +53,24 @@ namespace GardaVio.Tests
                 }
                 else
                     f.Close();
+            };
+        }
+
+        /// <summary>Answers each file dialog with the next path (cancels it when none is left); closes any other modal form.</summary>
+        private static Action<Form> Choosing(params string[] paths)
+        {
+            Queue<string> left = new Queue<string>(paths);
+            return f =>
+            {
+                Button open = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open");
+                if (open == null || left.Count == 0)
+                {
+                    f.Close();
+                    return;
+                }
+                // Mono's dialog: the file name box is the plain ComboBox left empty.
+                f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = left.Dequeue();
+                open.PerformClick();
             };
         }
 
@@ -112,6 +131,51 @@ namespace GardaVio.Tests
                 Assert.True(File.Exists(Folder + "NewSub/S1_Persian.srt"));
                 Assert.Equal(1, Field<DataGridView>(m, "gridTexts").Rows.Count);
                 Assert.Contains("S1_Persian.srt", File.ReadAllText(Folder + "NewSub.MBTAP"));
+            }
+        }
+
+        [Fact]
+        public void NewSubtitleRefusedForItsEnglishFileCanBeMadeAgain()
+        {
+            string persian = TestEnv.WriteSrt("again.srt", Arabic, "سلام");
+            string broken = Path.Combine(TestEnv.Home, "again-broken.srt");
+            File.WriteAllText(broken, "1\r\n00:00:01,000 --> 00:00:02,000\r\nسلام\r\n\r\n2\r\n--> 00:00:04,000\r\nبد\r\n", Arabic);
+            using (frmMain m = MainWith("Again", "A"))
+            {
+                bool made = true;
+                Answering(Choosing(persian, broken), () => made = m.CreateNewSubtitle("S"));
+                Assert.False(made);
+                Assert.False(File.Exists(Folder + "Again/S_Persian.srt"));
+                Answering(Choosing(persian), () => made = m.CreateNewSubtitle("S"));
+                Assert.True(made);
+                Assert.Equal("S", m.CurrentSubtitle.Name);
+            }
+        }
+
+        [Fact]
+        public void OpenedMbtasIsTakenOnlyWhenItsFilesCanBeCopied()
+        {
+            string dir = Path.Combine(TestEnv.Home, "mbtas") + "/";
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(dir + "B.MBTAS", new Subtitle { Name = "B", PersianName = "B_Persian.srt", EnglishName = "B_English.srt" }.GetSaveString());
+            File.Copy(TestEnv.WriteSrt("b.srt", Arabic, "سلام"), dir + "B_Persian.srt", true);
+            using (frmMain m = MainWith("OpenSub", "A"))
+            {
+                // The English file it names is not beside it.
+                Answering(Choosing(dir + "B.MBTAS"), () => Call(m, "itmOpenSubtitle_Click", null, EventArgs.Empty));
+                Assert.Single(m.CurrentProject.Subtitles);
+                // A file of the same name is already in the project folder.
+                File.Copy(dir + "B_Persian.srt", dir + "B_English.srt", true);
+                File.WriteAllText(Folder + "OpenSub/B_English.srt", "");
+                Answering(Choosing(dir + "B.MBTAS"), () => Call(m, "itmOpenSubtitle_Click", null, EventArgs.Empty));
+                Assert.Single(m.CurrentProject.Subtitles);
+                Assert.Equal("", File.ReadAllText(Folder + "OpenSub/B_English.srt"));
+
+                File.Delete(Folder + "OpenSub/B_English.srt");
+                Answering(Choosing(dir + "B.MBTAS"), () => Call(m, "itmOpenSubtitle_Click", null, EventArgs.Empty));
+                Assert.Equal("B", m.CurrentSubtitle.Name);
+                Assert.True(File.Exists(Folder + "OpenSub/B_English.srt"));
+                Assert.Equal("سلام", m.CurrentPersian.Lines[0].Text.Trim());
             }
         }
 
@@ -198,6 +262,16 @@ namespace GardaVio.Tests
                 Assert.Contains("Report", text);
                 Assert.Contains("[b]A[/b]", text);
             }
+        }
+
+        [Theory]
+        [InlineData(2015, 2018)]
+        [InlineData(2018, 2015)]
+        public void DateDiffCountsTheDaysAcrossLeapYears(int year1, int year2)
+        {
+            DateTime dt1 = new DateTime(year1, 6, 15), dt2 = new DateTime(year2, 6, 15);
+            object tools = Activator.CreateInstance(typeof(frmMain).Assembly.GetType("GardaVio.PersianDateTools"), true);
+            Assert.Equal((long)(dt1 - dt2).TotalDays, Call(tools, "DateDiff", dt1, dt2));
         }
 
         [Fact]
