@@ -221,6 +221,7 @@ namespace GardaVio
             this.txtCurrDuration.Text = "000000000";
             this.txtCurrDuration.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtCurrDuration.TextMaskFormat = System.Windows.Forms.MaskFormat.IncludePromptAndLiterals;
+            this.txtCurrDuration.TextChanged += new System.EventHandler(this.txtMultiLineLength_TextChanged);
             // 
             // label9
             // 

@@ -193,6 +193,21 @@ namespace GardaVio.Tests
         }
 
         [Fact]
+        public void MultiAddGivesOnlyTheLinesThatFitTheShrunkSpan()
+        {
+            int count = 0;
+            using (frmAddLineOption f = new frmAddLineOption("00:00:04,000", "00:00:05,000"))
+            {
+                f.MultiDurationFinish += (s, e, l, c) => count = c;
+                Field<MaskedTextBox>(f, "txtMultiLineLength").Text = "000000200";
+                Field<TextBox>(f, "txtLinesCount").Text = "5";
+                Field<MaskedTextBox>(f, "txtCurrDuration").Text = "000000500";
+                Call(f, "cmdAddMultiLine_Click", f, EventArgs.Empty);
+            }
+            Assert.Equal(2, count);
+        }
+
+        [Fact]
         public void SelectionIsSavedAndInsertedAndSymbolsGoInAtTheCaret()
         {
             frmMain frm = Open("words", null, "one");
