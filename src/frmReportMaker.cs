@@ -60,8 +60,10 @@ namespace GardaVio
 
         private void cmdMakeReport_Click(object sender, System.EventArgs e)
         {
-            // Retries until SetText returns without throwing. An exception from either MakeReport
-            // or the clipboard repeats the whole attempt.
+            // Retries, a tenth of a second apart, until SetText returns without throwing. An
+            // exception from either MakeReport or the clipboard repeats the whole attempt; after
+            // ten failed attempts the form says so and stays open.
+            int tries = 0;
             while (true)
             {
                 try
@@ -70,7 +72,13 @@ namespace GardaVio
                 }
                 catch (System.Exception)
                 {
-                    continue;
+                    if (++tries < 10)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                        continue;
+                    }
+                    System.Windows.Forms.MessageBox.Show("متن پست پیشرفت کار ایجاد نشد. بعدا دوباره تلاش کنید.", "ایجاد پست", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                    return;
                 }
                 break;
             }

@@ -201,6 +201,22 @@ namespace GardaVio.Tests
         }
 
         [Fact]
+        public void ProgressReportThatCannotBeMadeGivesUpAndStaysOpen()
+        {
+            using (frmMain m = MainWith("ReportFails", "A"))
+            using (frmReportMaker frm = new frmReportMaker(m))
+            {
+                frm.Show();
+                Project p = m.CurrentProject;
+                m.CurrentProject = null;
+                // The project comes back after five seconds, which ends a click that never gives up.
+                using (new System.Threading.Timer(_ => m.CurrentProject = p, null, 5000, -1))
+                    Answering(f => f.Close(), () => Call(frm, "cmdMakeReport_Click", null, EventArgs.Empty));
+                Assert.True(frm.Visible);
+            }
+        }
+
+        [Fact]
         public void SubtitleSavedAsMbtasTakesCopiesOfItsFiles()
         {
             string other = Path.Combine(TestEnv.Home, "subout");
