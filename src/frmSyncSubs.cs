@@ -384,9 +384,10 @@ namespace GardaVio
 
             string t = "Edited_";
             s.PersianName = frmMainRef.CurrentSubtitle.PersianName;
-            // Only the Persian file name is checked for a clash; the same prefix is then used for
-            // the English file, which can overwrite an existing English file of that name.
-            while (File.Exists(StaticTools.GetProjectFolderPath() + "\\" + frmMainRef.CurrentProject.Name + "\\" + t + s.PersianName))
+            // The prefix grows until neither the Persian nor the English file name is taken, so
+            // no existing file is overwritten.
+            while (File.Exists(StaticTools.GetProjectFolderPath() + "\\" + frmMainRef.CurrentProject.Name + "\\" + t + s.PersianName)
+                || File.Exists(StaticTools.GetProjectFolderPath() + "\\" + frmMainRef.CurrentProject.Name + "\\" + t + frmMainRef.CurrentSubtitle.EnglishName))
             {
                 t = "Edited_" + t;
             }

@@ -175,9 +175,10 @@ namespace GardaVio
             sb.Encod = frmMainRef.CurrentSubtitle.Encod;
             String CopyWord = "Edited_";
             sb.PersianName = frmMainRef.CurrentSubtitle.PersianName;
-            // The "Edited_" prefix is repeated until no file of that name exists in the project
-            // folder, giving names like Edited_Edited_name.
-            while (File.Exists(StaticTools.GetProjectFolderPath() + "\\" + frmMainRef.CurrentProject.Name + "\\" + CopyWord + sb.PersianName))
+            // The "Edited_" prefix is repeated until neither the Persian nor the English file of
+            // that name exists in the project folder, giving names like Edited_Edited_name.
+            while (File.Exists(StaticTools.GetProjectFolderPath() + "\\" + frmMainRef.CurrentProject.Name + "\\" + CopyWord + sb.PersianName)
+                || File.Exists(StaticTools.GetProjectFolderPath() + "\\" + frmMainRef.CurrentProject.Name + "\\" + CopyWord + frmMainRef.CurrentSubtitle.EnglishName))
                 CopyWord = "Edited_" + CopyWord;
 
             sb.PersianName = CopyWord + frmMainRef.CurrentSubtitle.PersianName;
