@@ -56,19 +56,20 @@ namespace GardaVio
                 // marker words unless the file dialog put a path there.
                 if (StaticTools.CheckSubtitleValidated(this.txtEnglishPath.Text, Encoding.GetEncoding(1256)))
                 {
-                    CurrSubtitle.EnglishName = CurrSubtitle.Name + "_English.srt";
-                    // The copy is written under a fixed name inside the project folder and
-                    // replaces any earlier English file for this subtitle.
-                    File.Copy(this.txtEnglishPath.Text, StaticTools.GetProjectFolderPath() + CurrProject.Name + "\\" + CurrSubtitle.EnglishName, true);
-                    SubtitleFile sub = CurrSubtitle.GetEnglish(CurrProject.Name);
-                    // Because the copy happens before this check, a file that passed the structure
-                    // test but yields no lines is deleted again here. EnglishName is then cleared
-                    // so the subtitle does not point at a missing file.
+                    // The picked file is read where it is, before any copy, so a file that passed
+                    // the structure test but yields no lines leaves the earlier English file and
+                    // its name as they were.
+                    SubtitleFile sub = new Subtitle().ReadSubtitle(this.txtEnglishPath.Text, Encoding.Default, true);
                     if (sub.Lines == null || sub.Lines.Count == 0)
                     {
-                        File.Delete(StaticTools.GetProjectFolderPath() + CurrProject.Name + "\\" + CurrSubtitle.EnglishName);
-                        CurrSubtitle.EnglishName = "";
                         MessageBox.Show("زیر انگلیسی انتخاب شده مناسب نیست. بعدا دوباره تلاش کنید.");
+                    }
+                    else
+                    {
+                        CurrSubtitle.EnglishName = CurrSubtitle.Name + "_English.srt";
+                        // The copy is written under a fixed name inside the project folder and
+                        // replaces any earlier English file for this subtitle.
+                        File.Copy(this.txtEnglishPath.Text, StaticTools.GetProjectFolderPath() + CurrProject.Name + "\\" + CurrSubtitle.EnglishName, true);
                     }
                 }
                 else
