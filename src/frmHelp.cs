@@ -101,11 +101,13 @@ namespace GardaVio
 		{
 			frmShortcuts frmShortcuts = new frmShortcuts();
 			frmShortcuts.ShowDialog(this);
+			frmShortcuts.Dispose();
 		}
 		private void lblStartWork_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			frmStart frmStart = new frmStart();
 			frmStart.ShowDialog(this);
+			frmStart.Dispose();
 		}
 		/// <summary>
 		/// KeyPreview lets Escape close the window whichever control has focus.
@@ -121,6 +123,7 @@ namespace GardaVio
 		{
 			frmInterface frmInterface = new frmInterface();
 			frmInterface.ShowDialog(this);
+			frmInterface.Dispose();
 		}
 	}
 }

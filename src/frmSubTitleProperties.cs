@@ -37,6 +37,7 @@ namespace GardaVio
             o.Title = "زیرنویس انگلیسی موردنظر را انتخاب کنید";
             o.Filter = "(SubRip Files)|*.srt";
             if (o.ShowDialog() == DialogResult.OK) this.txtEnglishPath.Text = o.FileName;
+            o.Dispose();
         }
 
         private void cmdSelectMoviePath_Click(object sender, EventArgs e)
@@ -45,6 +46,7 @@ namespace GardaVio
             o.Title = "فیلم موردنظر را انتخاب کنید";
             o.Filter = StaticTools.GetMovieFilters();
             if (o.ShowDialog() == DialogResult.OK) this.txtMoviePath.Text = o.FileName;
+            o.Dispose();
         }
 
         private void cmdSaveChanges_Click(object sender, EventArgs e)
