@@ -315,10 +315,10 @@ namespace GardaVio
                             TmpDot.Add(DotStr[i]);
 
                     // Spreads English words over the Persian pieces. Each piece gets Times words,
-                    // and the first piece also takes one more when the words do not divide evenly.
-                    // For example, with 7 words and 3 pieces, Times = 2 and the pieces get 3, 2
-                    // and 2 words. Any words past the last piece are dropped. Integer division by
-                    // zero cannot throw an unhandled error because of the catch.
+                    // and the first pieces take one more each while words are left over. For
+                    // example, with 7 words and 3 pieces, Times = 2 and the pieces get 3, 2 and 2
+                    // words; 8 words give 3, 3 and 2. Integer division by zero cannot throw an
+                    // unhandled error because of the catch.
                     int Times = 0;
                     int CurrentCount = TmpDot.Count;
                     try { Times = TmpDot.Count / PersianTmpDot.Count; }
@@ -337,12 +337,12 @@ namespace GardaVio
                         PLine.PersianEqual.Add(PersianTmpDot[i]);
                         PLine.EnglishLine.Add("");
 
-                        for (int j = Cnt; j < Cnt + Times + (i == 0 && IsNeed4MorePush ? 1 : 0) && j < TmpDot.Count; j++)
+                        for (int j = Cnt; j < Cnt + Times + (IsNeed4MorePush && i < TmpDot.Count % PersianTmpDot.Count ? 1 : 0) && j < TmpDot.Count; j++)
                         {
                             PLine.EnglishLine[i] += TmpDot[j] + " ";
                         }
                         PLine.EnglishLine[i] = PLine.EnglishLine[i].Trim();
-                        Cnt += (Times + (i == 0 && IsNeed4MorePush ? 1 : 0));
+                        Cnt += (Times + (IsNeed4MorePush && i < TmpDot.Count % PersianTmpDot.Count ? 1 : 0));
                     }
                     return PLine;
                 }
@@ -410,12 +410,12 @@ namespace GardaVio
                         PLine.PersianEqual.Add(PersianTmpLine[i]);
                         PLine.EnglishLine.Add("");
 
-                        for (int j = Cnt; j < Cnt + Times + (i == 0 && IsNeed4MorePush ? 1 : 0) && j < TmpLine.Count; j++)
+                        for (int j = Cnt; j < Cnt + Times + (IsNeed4MorePush && i < TmpLine.Count % PersianTmpLine.Count ? 1 : 0) && j < TmpLine.Count; j++)
                         {
                             PLine.EnglishLine[i] += TmpLine[j] + " ";
                         }
                         PLine.EnglishLine[i] = PLine.EnglishLine[i].Trim();
-                        Cnt += (Times + (i == 0 && IsNeed4MorePush ? 1 : 0));
+                        Cnt += (Times + (IsNeed4MorePush && i < TmpLine.Count % PersianTmpLine.Count ? 1 : 0));
                     }
                     return PLine;
                 }

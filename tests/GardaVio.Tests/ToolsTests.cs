@@ -181,6 +181,16 @@ namespace GardaVio.Tests
         }
 
         [Fact]
+        public void TransferSpreadsEveryEnglishWordOverThePersianLines()
+        {
+            frmMain frm = OpenProject("Spread", "1\r\n00:00:01,000 --> 00:00:02,000\r\nسلام\r\n",
+                "1\r\n00:00:01,000 --> 00:00:02,000\r\nHello\r\n", TC);
+            ProcessedLine pl = (ProcessedLine)Call(new frmTransferSub(frm), "ProcessLine", "a b c d e f g h", "x\r\ny\r\nz", 0);
+            Assert.Equal(new[] { "a b c", "d e f", "g h" }, pl.EnglishLine.ToArray());
+            frm.Dispose();
+        }
+
+        [Fact]
         public void FixSubtitleWritesItBackRenumberedInItsEncoding()
         {
             string path = Path.Combine(TestEnv.Home, "messy.srt");
