@@ -37,6 +37,7 @@ namespace GardaVio
             o.Title = "زیرنویس انگلیسی موردنظر را انتخاب کنید";
             o.Filter = "(SubRip Files)|*.srt";
             if (o.ShowDialog() == DialogResult.OK) this.txtEnglishPath.Text = o.FileName;
+            o.Dispose();
         }
 
         private void cmdSelectMoviePath_Click(object sender, EventArgs e)
@@ -45,6 +46,7 @@ namespace GardaVio
             o.Title = "فیلم موردنظر را انتخاب کنید";
             o.Filter = StaticTools.GetMovieFilters();
             if (o.ShowDialog() == DialogResult.OK) this.txtMoviePath.Text = o.FileName;
+            o.Dispose();
         }
 
         private void cmdSaveChanges_Click(object sender, EventArgs e)
@@ -56,19 +58,20 @@ namespace GardaVio
                 // marker words unless the file dialog put a path there.
                 if (StaticTools.CheckSubtitleValidated(this.txtEnglishPath.Text, Encoding.GetEncoding(1256)))
                 {
-                    CurrSubtitle.EnglishName = CurrSubtitle.Name + "_English.srt";
-                    // The copy is written under a fixed name inside the project folder and
-                    // replaces any earlier English file for this subtitle.
-                    File.Copy(this.txtEnglishPath.Text, StaticTools.GetProjectFolderPath() + CurrProject.Name + "\\" + CurrSubtitle.EnglishName, true);
-                    SubtitleFile sub = CurrSubtitle.GetEnglish(CurrProject.Name);
-                    // Because the copy happens before this check, a file that passed the structure
-                    // test but yields no lines is deleted again here. EnglishName is then cleared
-                    // so the subtitle does not point at a missing file.
+                    // The picked file is read where it is, before any copy, so a file that passed
+                    // the structure test but yields no lines leaves the earlier English file and
+                    // its name as they were.
+                    SubtitleFile sub = new Subtitle().ReadSubtitle(this.txtEnglishPath.Text, Encoding.Default, true);
                     if (sub.Lines == null || sub.Lines.Count == 0)
                     {
-                        File.Delete(StaticTools.GetProjectFolderPath() + CurrProject.Name + "\\" + CurrSubtitle.EnglishName);
-                        CurrSubtitle.EnglishName = "";
                         MessageBox.Show("زیر انگلیسی انتخاب شده مناسب نیست. بعدا دوباره تلاش کنید.");
+                    }
+                    else
+                    {
+                        CurrSubtitle.EnglishName = CurrSubtitle.Name + "_English.srt";
+                        // The copy is written under a fixed name inside the project folder and
+                        // replaces any earlier English file for this subtitle.
+                        File.Copy(this.txtEnglishPath.Text, StaticTools.GetProjectFolderPath() + CurrProject.Name + "\\" + CurrSubtitle.EnglishName, true);
                     }
                 }
                 else
