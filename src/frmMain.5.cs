@@ -78,11 +78,11 @@ namespace GardaVio
                 // subtitle. Both copy sources were checked above.
                 if (!this.CurrentProject.AddNewSubtitle(NewSub))
                     return;
-                System.IO.File.Copy(fileSubPath + "\\" + NewSub.PersianName, GardaVio.StaticTools.GetProjectFolderPath() + this.CurrentProject.Name + "\\" + NewSub.PersianName);
+                System.IO.File.Copy(fileSubPath + "\\" + NewSub.PersianName, projectPath + NewSub.PersianName);
                 // An empty English name means only a Persian file belongs to this subtitle, so
                 // there is nothing more to copy.
                 if (NewSub.EnglishName != "")
-                    System.IO.File.Copy(fileSubPath + "\\" + NewSub.EnglishName, GardaVio.StaticTools.GetProjectFolderPath() + this.CurrentProject.Name + "\\" + NewSub.EnglishName);
+                    System.IO.File.Copy(fileSubPath + "\\" + NewSub.EnglishName, projectPath + NewSub.EnglishName);
                 this.LoadCurrentSubtitle();
                 this.ShowSubtitlesStatus(true);
                 this.CurrentProject.SaveProject();
