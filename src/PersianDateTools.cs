@@ -42,12 +42,8 @@ namespace GardaVio
 		/// </summary>
 		public string Get_NDay_After_Date(string sDate, int days)
 		{
-			char[] separator = new char[]
-			{
-				'/'
-			};
-			string[] array = sDate.Split(separator);
-			DateTime dt = this.pc.ToDateTime(int.Parse(array[0]), int.Parse(array[1]), int.Parse(array[2]), 0, 0, 0, 0);
+			string[] parts = sDate.Split('/');
+			DateTime dt = this.pc.ToDateTime(int.Parse(parts[0]), int.Parse(parts[1]), int.Parse(parts[2]), 0, 0, 0, 0);
 			return this.Get_Standart_Date(this.pc.AddDays(dt, days));
 		}
 		/// <summary>
@@ -57,61 +53,59 @@ namespace GardaVio
 		public long DateDiff(DateTime dt1, DateTime dt2)
 		{
 			PersianCalendar persianCalendar = new PersianCalendar();
-			int num = 0;
-			int num2 = 0;
-			num = persianCalendar.AddDays(dt1, 0).Year;
-			num2 = persianCalendar.AddDays(dt2, 0).Year;
-			long num3 = 0L;
-			if (num < num2)
+			int year1 = persianCalendar.AddDays(dt1, 0).Year;
+			int year2 = persianCalendar.AddDays(dt2, 0).Year;
+			long days = 0;
+			if (year1 < year2)
 			{
-				if (num2 - num > 1)
+				if (year2 - year1 > 1)
 				{
 					// Each whole year between the two dates adds its own length.
-					while (num < num2 - 1)
+					while (year1 < year2 - 1)
 					{
-						num3 += 365L;
-						if (DateTime.IsLeapYear(num + 1))
+						days += 365;
+						if (DateTime.IsLeapYear(year1 + 1))
 						{
-							num3 += 1L;
+							days += 1;
 						}
-						num++;
+						year1++;
 					}
 				}
-				num3 += (long)(365 - persianCalendar.AddDays(dt1, 0).DayOfYear);
+				days += (365 - persianCalendar.AddDays(dt1, 0).DayOfYear);
 				if (DateTime.IsLeapYear(persianCalendar.AddDays(dt1, 0).Year))
 				{
-					num3 += 1L;
+					days += 1;
 				}
-				num3 += (long)persianCalendar.AddDays(dt2, 0).DayOfYear;
-				num3 *= -1L;
+				days += persianCalendar.AddDays(dt2, 0).DayOfYear;
+				days *= -1;
 			}
-			else if (num > num2)
+			else if (year1 > year2)
 			{
-				if (num - num2 > 1)
+				if (year1 - year2 > 1)
 				{
 					// Each whole year between the two dates adds its own length.
-					while (num2 < num - 1)
+					while (year2 < year1 - 1)
 					{
-						num3 += 365L;
-						if (DateTime.IsLeapYear(num2 + 1))
+						days += 365;
+						if (DateTime.IsLeapYear(year2 + 1))
 						{
-							num3 += 1L;
+							days += 1;
 						}
-						num2++;
+						year2++;
 					}
 				}
-				num3 += (long)(365 - persianCalendar.AddDays(dt2, 0).DayOfYear);
+				days += (365 - persianCalendar.AddDays(dt2, 0).DayOfYear);
 				if (DateTime.IsLeapYear(persianCalendar.AddDays(dt2, 0).Year))
 				{
-					num3 += 1L;
+					days += 1;
 				}
-				num3 += (long)persianCalendar.AddDays(dt1, 0).DayOfYear;
+				days += persianCalendar.AddDays(dt1, 0).DayOfYear;
 			}
 			else
 			{
-				num3 = (long)(persianCalendar.AddDays(dt1, 0).DayOfYear - persianCalendar.AddDays(dt2, 0).DayOfYear);
+				days = persianCalendar.AddDays(dt1, 0).DayOfYear - persianCalendar.AddDays(dt2, 0).DayOfYear;
 			}
-			return num3;
+			return days;
 		}
 	}
 }

@@ -10,10 +10,8 @@ using Microsoft.DirectX.AudioVideoPlayback;
 using System.Media;
 using Microsoft.Win32;
 
-#region GardaVio.frmMain(Class)
 namespace GardaVio
 {
-	#region Partial
     public partial class frmMain : Form
     {
         private void SaveCurrentSort_Click(object sender, EventArgs e)
@@ -531,7 +529,4 @@ namespace GardaVio
             }
         }
 	}
-	#endregion
 }
-
-#endregion

@@ -48,8 +48,8 @@ namespace GardaVio
             Project currentProject = this.frmMainRef.CurrentProject;
             for (int i = 0; i < currentProject.Subtitles.Count; i++)
             {
-                bool value = currentProject.DefaultSub == currentProject.Subtitles[i].Name;
-                this.chkSubList.Items.Add(currentProject.Subtitles[i].Name, value);
+                bool isDefault = currentProject.DefaultSub == currentProject.Subtitles[i].Name;
+                this.chkSubList.Items.Add(currentProject.Subtitles[i].Name, isDefault);
             }
         }
 
@@ -98,10 +98,9 @@ namespace GardaVio
                 this.frmMainRef.strTranslatorName,
                 "[/b][/color][/size]\n"
             });
-            string text2 = text;
             text = string.Concat(new string[]
             {
-                text2,
+                text,
                 "[size=\"2\"]تاریخ گزارش: [color=\"SeaGreen\"][b]",
                 persianDateTools.Get_Today(),
                 "[/b][/color] | نام پروژه: [color=\"Red\"][b]",
@@ -117,12 +116,12 @@ namespace GardaVio
                 {
                     // Share of translated lines. A subtitle with zero lines reports 0 instead of
                     // dividing by zero.
-                    double num = 0.0;
+                    double percent = 0.0;
                     if (currentProject.Subtitles[i].LineCount > 0)
                     {
-                        num = (double)currentProject.Subtitles[i].TransCount / (double)currentProject.Subtitles[i].LineCount;
+                        percent = (double)currentProject.Subtitles[i].TransCount / currentProject.Subtitles[i].LineCount;
                     }
-                    num *= 100.0;
+                    percent *= 100.0;
                     text = string.Concat(new string[]
                     {
                         text,
@@ -130,10 +129,9 @@ namespace GardaVio
                         currentProject.Subtitles[i].Name,
                         "[/b][/color]\n"
                     });
-                    string text3 = text;
                     text = string.Concat(new string[]
                     {
-                        text3,
+                        text,
                         "تعداد خطوط: [color=\"Red\"][b]",
                         currentProject.Subtitles[i].TransCount.ToString(),
                         "[/b][/color][color=\"DarkSlateGray\"]/[/color][color=\"red\"][b]",
@@ -141,7 +139,7 @@ namespace GardaVio
                         "[/b][/color]\n"
                     });
                     // The cast truncates: 37 of 40 lines gives 92.5, reported as 92.
-                    text = text + "درصد پیشرفت: [color=\"Red\"][b]" + ((int)num).ToString() + "[/b][/color] درصد\n";
+                    text = text + "درصد پیشرفت: [color=\"Red\"][b]" + ((int)percent).ToString() + "[/b][/color] درصد\n";
                     text += "-----------------------------------------------------------------------------------------------------------------------\n";
                 }
             }
