@@ -229,15 +229,15 @@ namespace GardaVio
                 File.Copy(ProjectPath, StaticTools.GetProjectFolderPath() + Name + ".MBTAP", true);
                 
 
-                DirectoryInfo DsrcDir = new DirectoryInfo(StaticTools.GetProjectFolderPath() + Name);
-                DirectoryInfo DdstDir = new DirectoryInfo(NewPath+Name);
-                if (DsrcDir.Exists)
+                DirectoryInfo DdstDir = new DirectoryInfo(StaticTools.GetProjectFolderPath() + Name);
+                DirectoryInfo DsrcDir = new DirectoryInfo(NewPath+Name);
+                if (DdstDir.Exists)
                 {
-                    DsrcDir.Delete(true);
+                    DdstDir.Delete(true);
                 }
-                DsrcDir.Create();
+                DdstDir.Create();
 
-                FileInfo[] fArr = DdstDir.GetFiles();
+                FileInfo[] fArr = DsrcDir.GetFiles();
                 foreach (FileInfo f in fArr)
                 {
                     f.CopyTo(StaticTools.GetProjectFolderPath() + Name + "\\" + f.Name,true);

@@ -46,7 +46,7 @@ namespace GardaVio
 		{
 			if (frmMainRef.CurrentPersian==null)
 				return;
-			Int32 tandard=StaticTools.ConvertStr2MS("00:00:"+txtTime.Text+",000");
+			Int32 minGap=StaticTools.ConvertStr2MS("00:00:"+txtTime.Text+",000");
 
 			for(int i=lastindex;i<frmMainRef.CurrentPersian.Lines.Count-1;i++)
 			{
@@ -56,7 +56,7 @@ namespace GardaVio
 
 				
 
-				if (ms2-ms1+1>=tandard)
+				if (ms2-ms1+1>=minGap)
 				{
 					frmMainRef.SelectRowOfGridText(i+1);
 					cmdSearchNext.Enabled=true;

@@ -10,12 +10,12 @@ namespace GardaVio
 	public class frmInput : System.Windows.Forms.Form
 	{
         public delegate void InputGeted(string Value);
-        private InputGeted f;
+        private InputGeted finish;
 
         public event InputGeted Finish
         {
-            add { f += value; }
-            remove { f -= value; }
+            add { finish += value; }
+            remove { finish -= value; }
         }
 
 		private System.Windows.Forms.TextBox txtInput;
@@ -147,10 +147,10 @@ namespace GardaVio
             switch (InputT)
             {
                 case InputType.Normal:
-                    f(txtInput.Text);
+                    finish(txtInput.Text);
                     break;
                 case InputType.Time:
-                    f(txtTime.Text);
+                    finish(txtTime.Text);
                     break;
             }
             Close();
@@ -160,7 +160,7 @@ namespace GardaVio
         {
 	        if (e.KeyCode == Keys.Escape)
 	        {
-                f("");
+                finish("");
                 Close();
 	        }
         }

@@ -116,17 +116,17 @@ namespace GardaVio
             int OldCurrCharPos = this.txtText.SelectionStart;
             if (this.CurrentProject != null && this.txtText.Text != "")
             {
-                int strStartline = this.txtText.GetLineFromCharIndex(this.txtText.SelectionStart);
+                int startLine = this.txtText.GetLineFromCharIndex(this.txtText.SelectionStart);
                 // The end index is SelectionStart + SelectionLength. A selection that ends exactly
                 // at the start of a line therefore pulls that line in too.
-                int strEndline = this.txtText.GetLineFromCharIndex(this.txtText.SelectionStart + this.txtText.SelectionLength);
+                int endLine = this.txtText.GetLineFromCharIndex(this.txtText.SelectionStart + this.txtText.SelectionLength);
                 int Charposstart = 0;
                 // Each mask keeps the other two styles, so ANDing with it clears just one flag.
                 // Bold|Italic & (Italic|Underline) gives Italic: bold goes and italic stays.
-                System.Drawing.FontStyle removeItalic = System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Underline,
-                removeBold = System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline,
+                System.Drawing.FontStyle removeBold = System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Underline,
+                removeItalic = System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline,
                 removeUnderLine = System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic;
-                for (int i = strStartline; i <= strEndline; i++)
+                for (int i = startLine; i <= endLine; i++)
                 {
                     Charposstart = this.txtText.GetFirstCharIndexFromLine(i);
                     // The font is checked and set per line, so each line toggles on its own state.
@@ -136,13 +136,13 @@ namespace GardaVio
                     {
                         case Tags.B:
                             if (this.txtText.SelectionFont.Bold)
-                                this.txtText.SelectionFont = new System.Drawing.Font(this.txtText.SelectionFont, this.txtText.SelectionFont.Style & removeItalic);
+                                this.txtText.SelectionFont = new System.Drawing.Font(this.txtText.SelectionFont, this.txtText.SelectionFont.Style & removeBold);
                             else
                                 this.txtText.SelectionFont = new System.Drawing.Font(this.txtText.SelectionFont, this.txtText.SelectionFont.Style | System.Drawing.FontStyle.Bold);
                             break;
                         case Tags.I:
                             if (this.txtText.SelectionFont.Italic)
-                                this.txtText.SelectionFont = new System.Drawing.Font(this.txtText.SelectionFont, this.txtText.SelectionFont.Style & removeBold);
+                                this.txtText.SelectionFont = new System.Drawing.Font(this.txtText.SelectionFont, this.txtText.SelectionFont.Style & removeItalic);
                             else
                                 this.txtText.SelectionFont = new System.Drawing.Font(this.txtText.SelectionFont, this.txtText.SelectionFont.Style | System.Drawing.FontStyle.Italic);
                             break;
@@ -247,7 +247,7 @@ namespace GardaVio
                     {
                         System.Windows.Forms.Clipboard.SetText(this.txtText.SelectedText);
                         // Besides copying, Ctrl+C looks up the cleaned word. Selecting "(Walked!"
-                        // puts "Walke" into the word box; RemoveFutureAndPastPart removes the
+                        // puts "Walke" into the word box; RemovePluralAndPastPart removes the
                         // final "d".
                         string str = this.FixWordForTranslate(this.txtText.SelectedText);
                         if (str.Length > 0)
@@ -345,9 +345,9 @@ namespace GardaVio
             for (int i = 0; i < strarray.Length; i++)
             {
                 if (strarray[i].Length > 1)
-                    return RemoveFutureAndPastPart(strarray[i]); ;
+                    return RemovePluralAndPastPart(strarray[i]); ;
             }
-            return RemoveFutureAndPastPart(str);
+            return RemovePluralAndPastPart(str);
         }
 
         /// <summary>
@@ -356,7 +356,7 @@ namespace GardaVio
         /// "mov". "cats" becomes "cat". "go" is returned unchanged. The ',' in both sets also
         /// matches a comma.
         /// </summary>
-        private string RemoveFutureAndPastPart(string word)
+        private string RemovePluralAndPastPart(string word)
         {
             string endNolimitChar = "s,d";
             int i = word.Length - 1;

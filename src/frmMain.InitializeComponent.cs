@@ -58,7 +58,7 @@ namespace GardaVio
 			this.toolStripMenuItem14 = new System.Windows.Forms.ToolStripSeparator();
 			this.itmSearch = new System.Windows.Forms.ToolStripMenuItem();
 			this.itmSearchNext = new System.Windows.Forms.ToolStripMenuItem();
-			this.irmSearchAndReplace = new System.Windows.Forms.ToolStripMenuItem();
+			this.itmSearchAndReplace = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem11 = new System.Windows.Forms.ToolStripSeparator();
 			this.itmShiftCurrentSubTime = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuSettings = new System.Windows.Forms.ToolStripMenuItem();
@@ -567,7 +567,7 @@ namespace GardaVio
 			this.toolStripMenuItem14,
 			this.itmSearch,
 			this.itmSearchNext,
-			this.irmSearchAndReplace,
+			this.itmSearchAndReplace,
 			this.toolStripMenuItem11,
 			this.itmShiftCurrentSubTime});
 			this.ویرایشToolStripMenuItem.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
@@ -615,13 +615,13 @@ namespace GardaVio
 			this.itmSearchNext.Text = "جستجوی بعدی";
 			this.itmSearchNext.Click += new System.EventHandler(this.itmSearchNext_Click);
 			// 
-			// irmSearchAndReplace
+			// itmSearchAndReplace
 			// 
-			this.irmSearchAndReplace.Name = "irmSearchAndReplace";
-			this.irmSearchAndReplace.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.R | System.Windows.Forms.Keys.Control)));
-			this.irmSearchAndReplace.Size = new System.Drawing.Size(261, 22);
-			this.irmSearchAndReplace.Text = "جایگزینی";
-			this.irmSearchAndReplace.Click += new System.EventHandler(this.irmSearchAndReplace_Click);
+			this.itmSearchAndReplace.Name = "itmSearchAndReplace";
+			this.itmSearchAndReplace.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.R | System.Windows.Forms.Keys.Control)));
+			this.itmSearchAndReplace.Size = new System.Drawing.Size(261, 22);
+			this.itmSearchAndReplace.Text = "جایگزینی";
+			this.itmSearchAndReplace.Click += new System.EventHandler(this.itmSearchAndReplace_Click);
 			// 
 			// toolStripMenuItem11
 			// 

@@ -98,7 +98,7 @@ namespace GardaVio
         /// <summary>
         /// search persian text in all subtitles & replace with another text
         /// </summary>
-        private void irmSearchAndReplace_Click(object sender, EventArgs e)
+        private void itmSearchAndReplace_Click(object sender, EventArgs e)
         {
             new frmFind(false, this).Show(this);
         }
@@ -1078,12 +1078,12 @@ namespace GardaVio
         {
             if (CurrentProject == null || gridProject.CurrentRow == null)
                 return;
-            string prevname = gridProject[0, gridProject.CurrentRow.Index].Value.ToString();
+            string SubName = gridProject[0, gridProject.CurrentRow.Index].Value.ToString();
             // The path is built from the subtitle of the row selected in the project grid.
-            string st = StaticTools.GetProjectFolderPath() + CurrentProject.Name + "\\" + CurrentProject.GetSubtitleByName(prevname).PersianName;
-            if (System.IO.File.Exists(st))
+            string SubPath = StaticTools.GetProjectFolderPath() + CurrentProject.Name + "\\" + CurrentProject.GetSubtitleByName(SubName).PersianName;
+            if (System.IO.File.Exists(SubPath))
             {
-                StaticTools.OpenFileInItsProgram(st);
+                StaticTools.OpenFileInItsProgram(SubPath);
             }
         }
         /// <summary>

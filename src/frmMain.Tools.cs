@@ -461,11 +461,11 @@ namespace GardaVio
         {
             if (CurrentProject == null || gridProject.CurrentRow == null)
                 return;
-            string prevname = gridProject[0, gridProject.CurrentRow.Index].Value.ToString();
-            string st = StaticTools.GetProjectFolderPath() + CurrentProject.Name + "\\" + CurrentProject.GetSubtitleByName(prevname).EnglishName;
-            if (System.IO.File.Exists(st))
+            string SubName = gridProject[0, gridProject.CurrentRow.Index].Value.ToString();
+            string SubPath = StaticTools.GetProjectFolderPath() + CurrentProject.Name + "\\" + CurrentProject.GetSubtitleByName(SubName).EnglishName;
+            if (System.IO.File.Exists(SubPath))
             {
-                StaticTools.OpenFileInItsProgram(st);
+                StaticTools.OpenFileInItsProgram(SubPath);
             }
         }
 

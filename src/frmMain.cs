@@ -136,7 +136,7 @@ namespace GardaVio
         private ToolStripButton btnPaste;
         private ToolStripSeparator toolStripMenuItem14;
         private ToolStripMenuItem itmSearch;
-        private ToolStripMenuItem irmSearchAndReplace;
+        private ToolStripMenuItem itmSearchAndReplace;
         private ToolStripMenuItem itmSubtitleBookmarks;
         private ToolStripSeparator toolStripMenuItem17;
         private Button cmdResyncSooner;

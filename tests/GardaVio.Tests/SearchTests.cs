@@ -92,7 +92,7 @@ namespace GardaVio.Tests
         {
             using (frmMain frm = Open("replace"))
             {
-                Click(frm, "irmSearchAndReplace_Click");
+                Click(frm, "itmSearchAndReplace_Click");
                 frmFind find = frm.OwnedForms.OfType<frmFind>().Single();
                 Get<TextBox>(find, "txtFindR").Text = "hello";
                 Get<TextBox>(find, "txtReplaceR").Text = "bye";
