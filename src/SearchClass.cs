@@ -69,14 +69,12 @@ namespace GardaVio
             // name lookup below.
             foreach (Subtitle s in proj.Subtitles)
             {
-                sf = new SubtitleFile();
                 if (PersianSub)
                     sf = s.GetPersian(proj.Name);
                 else
                     sf = s.GetEnglish(proj.Name);
                 sfArray.Add(sf);
             }
-            SubtitleLine sl;
             SubtitleFileWithName sfwn;
             for (int i = 0;i<sfArray.Count;i++)
             {
@@ -85,13 +83,11 @@ namespace GardaVio
                     sf = new SubtitleFile();
                     foreach (SubtitleLine s in sfArray[i].Lines)
                     {
-                        sl = new SubtitleLine();
                         if (s.Text.ToLower().IndexOf(SearchStr.ToLower()) >= 0 || s.Text.ToLower().Replace('ي', 'ی').IndexOf(SearchStr.ToLower()) >= 0)
                         {
                             // Hits are added by reference, so the result lists share the
                             // SubtitleLine objects returned by GetPersian or GetEnglish.
-                            sl = s;
-                            sf.Lines.Add(sl);
+                            sf.Lines.Add(s);
                         }
                     }
                     // A subtitle with no hits still gets an entry, with an empty line list.

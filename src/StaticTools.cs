@@ -243,7 +243,7 @@ namespace GardaVio
             time /= 1000;
             hour = (int)(time / 3600);
             min = ((int)(time % 3600) / 60);
-            sec = ((int)(((int)(time % 3600)) % 60));
+            sec = ((int)(time % 3600)) % 60;
             string time2 = (hour > 9 ? hour.ToString() : "0" + hour.ToString()) + ":" + (min > 9 ? min.ToString() : "0" + min.ToString()) + ":" + (sec > 9 ? sec.ToString() : "0" + sec.ToString()) + ",";
             if (ms > 99)
                 time2 += ms.ToString();
@@ -405,7 +405,7 @@ namespace GardaVio
                         cnt = lst.Count;
                 }
             }
-            catch (Exception exdsfd)
+            catch (Exception)
             {
                 strT = "";
                 if (sublines.Count > 0)

@@ -417,7 +417,6 @@ namespace GardaVio
                 temp[i] = this.Lines[i];
             for (int i = index + 1; i < this.Lines.Length; i++)
                 temp[i - 1] = this.Lines[i];
-            Lines = new TranslateOrCheck[temp.Length];
             this.Lines = temp;
             this.LineNum--;
         }
@@ -452,7 +451,6 @@ namespace GardaVio
                 for (int i = index + 2; i <= this.Lines.Length; i++)
                     temp[i] = this.Lines[i-1];
             }
-            Lines = new TranslateOrCheck[temp.Length];
             this.Lines = temp;
             this.LineNum++;
             return true;

@@ -64,8 +64,7 @@ namespace GardaVio
 
         private void gridBookmarks_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            System.Windows.Forms.Keys keyCode = e.KeyCode;
-            if (keyCode != System.Windows.Forms.Keys.Return)
+            if (e.KeyCode != System.Windows.Forms.Keys.Return)
             {
                 return;
             }

@@ -55,14 +55,14 @@ namespace GardaVio
 
         private void LoadUISettings()
         {
-            string ComonSettingFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\ZennoRia_Assistant\\Settings.txt";
-            if (!System.IO.File.Exists(ComonSettingFolder))
+            string SettingsFile = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\ZennoRia_Assistant\\Settings.txt";
+            if (!System.IO.File.Exists(SettingsFile))
             {
                 LoadDefaultValues();
                 return;
             }
 
-            StreamReader sr = new StreamReader(ComonSettingFolder);
+            StreamReader sr = new StreamReader(SettingsFile);
             string str = "";
             if (sr.EndOfStream == true)
             {
@@ -495,9 +495,9 @@ namespace GardaVio
             // shown in lblDelay (seconds, converted to ms). Column 2 is the row's end time.
             if (this.RowSelectAction == 2 && PauseOnEndOfCurrRow && gridTexts.CurrentRow != null)
             {
-                long startUnix = StaticTools.ConvertStr2MS(gridTexts[2, this.gridTexts.CurrentRow.Index].Value.ToString());
-                startUnix += (int)(float.Parse(lblDelay.Text) * 1000);
-                long diff = StaticTools.DiffTimes(lblCurrent.Text, StaticTools.ConvertMS2Str(startUnix));
+                long rowEndMS = StaticTools.ConvertStr2MS(gridTexts[2, this.gridTexts.CurrentRow.Index].Value.ToString());
+                rowEndMS += (int)(float.Parse(lblDelay.Text) * 1000);
+                long diff = StaticTools.DiffTimes(lblCurrent.Text, StaticTools.ConvertMS2Str(rowEndMS));
                 if (diff <= 0)
                 {
                     PausePlayVideo();
@@ -523,8 +523,8 @@ namespace GardaVio
                 return;
             // Seeking moves 5 seconds and is clamped to 0..Duration. When paused, the timer
             // handlers are called directly so the label, progress bar and subtitle still update.
-            if ((VPlayer.CurrentPosition - 5) >= 0)
-                VPlayer.CurrentPosition -= 5;
+            if ((VPlayer.CurrentPosition - FOR_BACK_JUMP) >= 0)
+                VPlayer.CurrentPosition -= FOR_BACK_JUMP;
             else
                 VPlayer.CurrentPosition = 0;
             if (!tmUpdateTime.Enabled)
@@ -541,8 +541,8 @@ namespace GardaVio
         {
             if (VPlayer == null)
                 return;
-            if (VPlayer.CurrentPosition + 5 <= VPlayer.Duration)
-                VPlayer.CurrentPosition += 5;
+            if (VPlayer.CurrentPosition + FOR_BACK_JUMP <= VPlayer.Duration)
+                VPlayer.CurrentPosition += FOR_BACK_JUMP;
             else
                 VPlayer.CurrentPosition = VPlayer.Duration;
             if (!tmUpdateTime.Enabled)
@@ -563,8 +563,7 @@ namespace GardaVio
             // The click's x fraction of the bar width maps linearly onto the duration. For
             // example, a click at 150 px on a 600 px bar of a 100 s film seeks to 25 s.
             VPlayer.CurrentPosition = ((x * (VPlayer.Duration * 1000.0)) / 1000);
-            double DC = VPlayer.CurrentPosition * 1000;
-            int endvalue = (int)DC;
+            int endvalue = (int)(VPlayer.CurrentPosition * 1000);
             // The value is clamped because the position can exceed the bar maximum by rounding,
             // and setting Value above Maximum throws.
             if (endvalue > progressTime.Maximum)
@@ -662,7 +661,7 @@ namespace GardaVio
             {
                 // Both files are validated with code page 1256 (Arabic/Persian Windows encoding).
                 // A failed check aborts creation.
-                if (!StaticTools.CheckSubtitleValidated(file.FileName, Encoding.GetEncoding(1256)))
+                if (!StaticTools.CheckSubtitleValidated(file.FileName, StaticTools.GetEncoding(ENCOD.Arabic)))
                     return false;
                 
                 NewSub.PersianName = NewSub.Name + "_Persian.srt";
@@ -683,7 +682,7 @@ namespace GardaVio
             if (file.ShowDialog() == DialogResult.OK)
             {
                 // The Persian file made above is removed with it, so the name can be used again.
-                if (!StaticTools.CheckSubtitleValidated(file.FileName, Encoding.GetEncoding(1256)))
+                if (!StaticTools.CheckSubtitleValidated(file.FileName, StaticTools.GetEncoding(ENCOD.Arabic)))
                 {
                     System.IO.File.Delete(StaticTools.GetProjectFolderPath() + CurrentProject.Name + "\\" + NewSub.PersianName);
                     return false;

@@ -943,15 +943,15 @@ namespace GardaVio
         /// </summary>
         private void cmnuRemoveSubtitle_Click(object sender, EventArgs e)
         {
-            string msg = "";
+            string SubName = "";
             if (gridProject.CurrentRow == null || gridProject.CurrentRow.Index < 0)
                 return;
 
             // Column 0 of the project grid holds the subtitle name, which is used as its key.
-            msg = gridProject[0, gridProject.CurrentRow.Index].Value.ToString();
-            if (MessageBox.Show("آیا مطمئن هستید؟", msg + " حذف زیرنویس ", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            SubName = gridProject[0, gridProject.CurrentRow.Index].Value.ToString();
+            if (MessageBox.Show("آیا مطمئن هستید؟", SubName + " حذف زیرنویس ", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                CurrentProject.RemoveSubtitle(msg);
+                CurrentProject.RemoveSubtitle(SubName);
                 CurrentProject.SaveProject();
                 LoadCurrentSubtitle();
                 ShowSubtitlesStatus(true);
@@ -1030,14 +1030,14 @@ namespace GardaVio
         /// </summary>
         private void cmnuPropetiesSubtitle_Click(object sender, EventArgs e)
         {
-            string msg = "";
+            string SubName = "";
             if (gridProject.CurrentRow == null || gridProject.CurrentRow.Index < 0)
             {
                 return;
             }
 
-            msg = gridProject[0, gridProject.CurrentRow.Index].Value.ToString();
-            using (frmSubtitleProperties frm = new frmSubtitleProperties(CurrentProject, CurrentProject.GetSubtitleByName(msg)))
+            SubName = gridProject[0, gridProject.CurrentRow.Index].Value.ToString();
+            using (frmSubtitleProperties frm = new frmSubtitleProperties(CurrentProject, CurrentProject.GetSubtitleByName(SubName)))
                 frm.ShowDialog(this);
             CurrentProject.SaveProject();
 
@@ -1114,12 +1114,10 @@ namespace GardaVio
             }
         }
 
-        private string FindAndReturnSub(double Time, SubtitleFile CurrShowSub)
+        private string FindAndReturnSub(double Time, SubtitleFile ShownSub)
         {
             // The match is made 5 ms ahead, so a line shows slightly before its start time.
-            int nTemp = (int) Time + 5;
-
-            string strTime = StaticTools.ConvertMS2Str(Time);
+            int nTime = (int) Time + 5;
 
             string res = "";
             bool FindTime = false;
@@ -1127,17 +1125,17 @@ namespace GardaVio
             float nDelay = float.Parse(lblDelay.Text) * 1000.0F;
             // Lines are taken as sorted by start time. All overlapping lines are joined, and the
             // last one sets CurrSubLine.
-            foreach (SubtitleLine SL in CurrShowSub.Lines)
+            foreach (SubtitleLine SL in ShownSub.Lines)
             {
                 // Also Show When Current Position Is 5MS (About) Sooner Than Sub Begining
                 // 5MS: to un-subtitled way shown same as real subtitled way
-                if (nTemp >= (SL.StartMS + nDelay) && nTemp <= (SL.StartMS + SL.Duration + nDelay))
+                if (nTime >= (SL.StartMS + nDelay) && nTime <= (SL.StartMS + SL.Duration + nDelay))
                 {
                     CurrSubLine = SL.LineNumber;
                     res = res + SL.Text + "\r\n";
                     FindTime = true;
                 }
-                else if (nTemp < ( SL.StartMS + SL.Duration + nDelay))
+                else if (nTime < ( SL.StartMS + SL.Duration + nDelay))
                 {
                     if (FindTime)
                         break;

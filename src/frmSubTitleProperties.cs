@@ -56,7 +56,7 @@ namespace GardaVio
             {
                 // Only a newly picked file reaches this branch: the box holds one of the two
                 // marker words unless the file dialog put a path there.
-                if (StaticTools.CheckSubtitleValidated(this.txtEnglishPath.Text, Encoding.GetEncoding(1256)))
+                if (StaticTools.CheckSubtitleValidated(this.txtEnglishPath.Text, StaticTools.GetEncoding(ENCOD.Arabic)))
                 {
                     // The picked file is read where it is, before any copy, so a file that passed
                     // the structure test but yields no lines leaves the earlier English file and

@@ -140,7 +140,7 @@ namespace GardaVio
                     {
                         // English output is always written with code page 1256, not the current
                         // subtitle's encoding.
-                        SaveSubtitle(frmDlgSaveFile2.FileName, Encoding.GetEncoding(1256), SF);
+                        SaveSubtitle(frmDlgSaveFile2.FileName, StaticTools.GetEncoding(ENCOD.Arabic), SF);
                         MessageBox.Show("ذخیره سازی با موفقیت انجام شد");
                     }
                     break;
@@ -180,7 +180,7 @@ namespace GardaVio
                     frmDlgSaveFile3.Filter = "(SubRip files)|*.srt";
                     if (frmDlgSaveFile3.ShowDialog() == DialogResult.OK)
                     {
-                        SaveSubtitle(frmDlgSaveFile3.FileName, Encoding.GetEncoding(1256), SF);
+                        SaveSubtitle(frmDlgSaveFile3.FileName, StaticTools.GetEncoding(ENCOD.Arabic), SF);
                         MessageBox.Show("ذخیره سازی با موفقیت انجام شد");
                     }
                     break;
@@ -269,7 +269,6 @@ namespace GardaVio
             int FirstTimeNew = (int)(FirstTime * Co);
 
             int Offset = FirstTimeNew - StaticTools.ConvertStr2MS(TimeStart2);
-            int offsettemp = (StaticTools.DiffTimes(TimeStart1, TimeStart2));
             SubtitleFile SF = new SubtitleFile();
             SF.Lines = new List<SubtitleLine>();
             for (int i = 0; i < Source.Lines.Count; i++)

@@ -67,7 +67,7 @@ namespace GardaVio
         public void SaveSubtitle(string SavePath, SubtitleFile sf)
         {
             // Code page 1256 is the Windows Arabic-script page used for Persian text.
-            StreamWriter SR = new StreamWriter(File.Open(SavePath, FileMode.Create), Encoding.GetEncoding(1256));
+            StreamWriter SR = new StreamWriter(File.Open(SavePath, FileMode.Create), StaticTools.GetEncoding(ENCOD.Arabic));
             for (int i = 0; i < sf.Lines.Count; i++)
             {
                 SR.WriteLine(i + 1);
