@@ -65,7 +65,7 @@ namespace GardaVio
 
         public void UpdateTransCount()
         {
-            int num = 0;
+            int Translated = 0;
 
             
 
@@ -78,11 +78,11 @@ namespace GardaVio
             {
                 if (this.Lines[i].Translate == true)
                 {
-                    num++;
+                    Translated++;
                 }
             }
 
-            this.TranslateCount = num;
+            this.TranslateCount = Translated;
         }
         public void SavePersianSubtitle(string ProjName,SubtitleFile sf)
         {
@@ -212,13 +212,13 @@ namespace GardaVio
             if (TempArray.Length < 8)
                 return;
 
-            int Temp = 0;
+            int Flags = 0;
             for (int i = 0; i < this.LineNum; i++)
             {
-                Temp = int.Parse(TempArray[i+8]);
+                Flags = int.Parse(TempArray[i+8]);
                 // An unknown code leaves the line at its default, which is untranslated and
                 // unchecked.
-                switch (Temp)
+                switch (Flags)
                 {
                     case 0:
                         this.Lines[i].Translate=false;
@@ -242,9 +242,9 @@ namespace GardaVio
                         break;
                 }
             }
-            int h = int.Parse(TempArray[this.LineNum + 8]);
+            int SavedWordCount = int.Parse(TempArray[this.LineNum + 8]);
 
-            for (int i = 1; i <=  h; i++)
+            for (int i = 1; i <=  SavedWordCount; i++)
             {
                 // Every restored word gets count 1, so the ranking from before saving is not kept.
                 this.SavedWord.Add(new clsSavedWord(1,StaticTools.ReplaceSharpWithEndLine(TempArray[this.LineNum + 8 + i])));
@@ -278,13 +278,13 @@ namespace GardaVio
             ss.Close();
 
             string timing = "";
-            string  Convert="";
+            string  LineText="";
             int start=0;
             int number=1;
-            int count = 0;
-            int temp = 0;
+            int TextEnd = 0;
+            int SepPos = 0;
             int num = 0;
-            bool b = false;
+            bool NextFound = false;
 
             SubtitleFile Ret = new SubtitleFile();
             Ret.Lines.Clear();
@@ -318,58 +318,58 @@ namespace GardaVio
 
                             SubtitleLine TempSubtitleLine = new SubtitleLine();
                             TempSubtitleLine.LineNumber = number++;
-                            temp = timing.IndexOf(FoundSep);
+                            SepPos = timing.IndexOf(FoundSep);
                             // Everything before the separator, trimmed of the space in "00:01 --> 00:02".
-                            TempSubtitleLine.StartTime = timing.Substring(0,temp).Trim();
-                            TempSubtitleLine.EndTime = timing.Substring(temp + FoundSep.Length, timing.Length - temp - FoundSep.Length).Trim();
-                            Convert = "";
-                            b = false;
+                            TempSubtitleLine.StartTime = timing.Substring(0,SepPos).Trim();
+                            TempSubtitleLine.EndTime = timing.Substring(SepPos + FoundSep.Length, timing.Length - SepPos - FoundSep.Length).Trim();
+                            LineText = "";
+                            NextFound = false;
                             for (int j = i + 1; j < AllLines.Count; j++)
                             {
                                 if(AllLines[j].IndexOf(FoundSep)>=0)
                                 {
-                                    b=true;
+                                    NextFound=true;
                                     // If the line before the next timing line is a number, it is
                                     // treated as the next block's index and left out of this text.
                                     if(int.TryParse(AllLines[j-1],out num))
-                                        count=j-1;
+                                        TextEnd=j-1;
                                     else
-                                        count=j;
-                                    for (int k = i + 1; k < count; k++)
+                                        TextEnd=j;
+                                    for (int k = i + 1; k < TextEnd; k++)
                                     {
-                                        if (Convert != "")
-                                            Convert += "\r\n";
-                                        Convert += AllLines[k].Trim();
+                                        if (LineText != "")
+                                            LineText += "\r\n";
+                                        LineText += AllLines[k].Trim();
                                     }
                                     // The next pass restarts at the index line or at the timing
                                     // line itself, so the outer loop picks up the following block.
-                                    start = count;
+                                    start = TextEnd;
                                     break;
                                 }
                             }
-                            if (!b)
+                            if (!NextFound)
                             {
                                 for (int k = i + 1; k < AllLines.Count; k++)
                                 {
-                                    if (Convert != "")
-                                        Convert += "\r\n";
-                                    Convert += AllLines[k].Trim();
+                                    if (LineText != "")
+                                        LineText += "\r\n";
+                                    LineText += AllLines[k].Trim();
                                 }
                                 start = AllLines.Count;
                             }
                             // Runs of blank lines are folded into single line breaks; the 1000 cap
                             // bounds the loop.
-                            for (int j = 0; (Convert.IndexOf("\r\n\r\n")>=0 && j < 1000); j++)
+                            for (int j = 0; (LineText.IndexOf("\r\n\r\n")>=0 && j < 1000); j++)
                             {
-                                Convert = Convert.Replace("\r\n\r\n", "\r\n");
+                                LineText = LineText.Replace("\r\n\r\n", "\r\n");
                             }
 
-                            if (Convert.Length >= 2 && Convert.Substring(Convert.Length - 2, 2) == "\r\n")
+                            if (LineText.Length >= 2 && LineText.Substring(LineText.Length - 2, 2) == "\r\n")
                             {
-                                Convert = Convert.Substring(0, Convert.Length - 2);
+                                LineText = LineText.Substring(0, LineText.Length - 2);
                             }
 
-                            TempSubtitleLine.Text = Convert;
+                            TempSubtitleLine.Text = LineText;
                             Ret.Lines.Add(TempSubtitleLine);
 
                             // Only one block is parsed per pass of the outer while loop.

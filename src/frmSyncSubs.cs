@@ -382,17 +382,17 @@ namespace GardaVio
             s.Delay = frmMainRef.CurrentSubtitle.Delay;
             s.Encod = frmMainRef.CurrentSubtitle.Encod;
 
-            string t = "Edited_";
+            string CopyWord = "Edited_";
             s.PersianName = frmMainRef.CurrentSubtitle.PersianName;
             // The prefix grows until neither the Persian nor the English file name is taken, so
             // no existing file is overwritten.
-            while (File.Exists(StaticTools.GetProjectFolderPath() + "\\" + frmMainRef.CurrentProject.Name + "\\" + t + s.PersianName)
-                || File.Exists(StaticTools.GetProjectFolderPath() + "\\" + frmMainRef.CurrentProject.Name + "\\" + t + frmMainRef.CurrentSubtitle.EnglishName))
+            while (File.Exists(StaticTools.GetProjectFolderPath() + "\\" + frmMainRef.CurrentProject.Name + "\\" + CopyWord + s.PersianName)
+                || File.Exists(StaticTools.GetProjectFolderPath() + "\\" + frmMainRef.CurrentProject.Name + "\\" + CopyWord + frmMainRef.CurrentSubtitle.EnglishName))
             {
-                t = "Edited_" + t;
+                CopyWord = "Edited_" + CopyWord;
             }
-            s.PersianName = t + frmMainRef.CurrentSubtitle.PersianName;
-            s.EnglishName = t + frmMainRef.CurrentSubtitle.EnglishName;
+            s.PersianName = CopyWord + frmMainRef.CurrentSubtitle.PersianName;
+            s.EnglishName = CopyWord + frmMainRef.CurrentSubtitle.EnglishName;
 
             // The Persian file is written with the encoding of the source subtitle, and the
             // English file with the system default encoding.

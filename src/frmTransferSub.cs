@@ -67,19 +67,19 @@ namespace GardaVio
         public void SaveSubtitle(string SavePath, SubtitleFile sf)
         {
             // Code page 1256 is the Windows Arabic-script page used for Persian text.
-            StreamWriter SR = new StreamWriter(File.Open(SavePath, FileMode.Create), StaticTools.GetEncoding(ENCOD.Arabic));
+            StreamWriter SW = new StreamWriter(File.Open(SavePath, FileMode.Create), StaticTools.GetEncoding(ENCOD.Arabic));
             for (int i = 0; i < sf.Lines.Count; i++)
             {
-                SR.WriteLine(i + 1);
-                SR.WriteLine(sf.Lines[i].StartTime + " --> " + sf.Lines[i].EndTime);
+                SW.WriteLine(i + 1);
+                SW.WriteLine(sf.Lines[i].StartTime + " --> " + sf.Lines[i].EndTime);
                 // The last block is written without a trailing newline, so the file does not end
                 // with an extra blank line.
                 if (i == sf.Lines.Count - 1)
-                    SR.Write(StaticTools.AddEndLine(sf.Lines[i].Text));
+                    SW.Write(StaticTools.AddEndLine(sf.Lines[i].Text));
                 else
-                    SR.WriteLine(StaticTools.AddEndLine(sf.Lines[i].Text));
+                    SW.WriteLine(StaticTools.AddEndLine(sf.Lines[i].Text));
             }
-            SR.Close();
+            SW.Close();
         }
 
 
