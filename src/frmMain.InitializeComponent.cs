@@ -1,7 +1,5 @@
 namespace GardaVio
 {
-	#region frmMain.InitializeComponent Method
-
     public partial class frmMain
     {
     	/// <summary>
@@ -2272,6 +2270,4 @@ namespace GardaVio
     	}
 		
     }
-    #endregion
-    
 }
